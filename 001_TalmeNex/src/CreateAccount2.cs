@@ -1,0 +1,194 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+using Regex = System.Text.RegularExpressions.Regex;
+
+namespace TalmeNex
+{
+    public partial class CreateAccount2 : UserControl
+    {
+        public CreateAccount2()
+        {
+            InitializeComponent();
+        }
+        private void backButton_Click(object sender, EventArgs e)
+        {
+            if (!(ParentForm is CreateAccoutForm))
+                return;
+            (ParentForm as CreateAccoutForm).GoBack();
+        }
+        private void cancleButton_Click(object sender, EventArgs e)
+        {
+            ParentForm.Close();
+        }
+        public bool TestEmailRegex(string emailAddress)
+        {
+
+            string patternStrict = @"^(([^<>()[\]\\.,;:\s@\""]+"
+          + @"(\.[^<>()[\]\\.,;:\s@\""]+)*)|(\"".+\""))@"
+          + @"((\[[0-9]{1,3}" + @"\.[0-9]{1,3}" + @"\.[0-9]{1,3}"
+          + @"\.[0-9]{1,3}\])|(([a-zA-Z\-0-9]+\.)+"
+          + @"[a-zA-Z]{2,}))$";
+            Regex reStrict = new Regex(patternStrict);
+
+            // Here is the use and result
+            bool isStrictMatch = reStrict.IsMatch(emailAddress);
+
+            return isStrictMatch;
+        }
+        private bool ValidateFields(out string err)
+        {
+            if (emailTextBox.Text == null || emailTextBox.Text == "")
+            {
+                err = "Missing email address";
+                return false; 
+            }
+            if (!TestEmailRegex(emailTextBox.Text))
+            {
+                err = "Please enter a valid Email address";
+                return false; 
+            }
+            if (captchaTextBox.Text == null || captchaTextBox.Text == "")
+            {
+                err = "Missing image text";
+                return false;
+            }
+
+            err = "Success";
+            return true; 
+        }
+
+        private void signButton_Click(object sender, EventArgs e)
+        {
+
+            string err;
+            if (!ValidateFields(out err))
+            {
+                MessageBox.Show(err); 
+                return;
+            }
+            
+            if (!(ParentForm is CreateAccoutForm))
+                return;
+
+            string username = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccoutForm).userName); 
+            string password = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccoutForm).password); 
+            string fullname = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccoutForm).fullName); 
+
+            string url = Main.MainDomain + "/managment/register.php"; 
+            object postDataBytes;
+            object headerInfo;
+            string delimitor;
+            string createUserCommand; 
+            string acceptNews = "No";
+            if ((ParentForm as CreateAccoutForm).acceptNews)
+            {
+                acceptNews = "Yes";
+            }
+            string acceptMsg = "No";
+            if ((ParentForm as CreateAccoutForm).acceptMsg)
+            {
+                acceptMsg = "Yes";
+            }
+            string publicName = "No";
+            if ((ParentForm as CreateAccoutForm).publicName)
+            {
+                publicName = "Yes";
+            }
+
+            delimitor = "&";
+            createUserCommand = "user_name=" + username + delimitor
+                                + "user_pass=" + password + delimitor
+                                + "user_email=" + System.Web.HttpUtility.UrlEncode(emailTextBox.Text) + delimitor
+                                + "user_fisrt_name=" + fullname + delimitor
+                                + "securityCode=" + System.Web.HttpUtility.UrlEncode(captchaTextBox.Text) + delimitor
+                                + "action=" + "regsiter" + delimitor
+                                + "user_pass_repeat=" + password + delimitor
+
+                                + "acceptNews=" + acceptNews + delimitor
+                                + "publicName=" + publicName + delimitor
+                                + "acceptMsg=" + acceptMsg;
+
+            headerInfo = "Content-Type: application/x-www-form-urlencoded\n\r";
+            postDataBytes = System.Text.Encoding.ASCII.GetBytes(createUserCommand);
+            captchaWebBrowser.Navigate(url, "", (byte[])postDataBytes, (string)headerInfo);
+
+            do
+            {
+                Application.DoEvents();
+
+            } while (captchaWebBrowser.ReadyState != WebBrowserReadyState.Complete);
+
+            string result = null;
+            try
+            {
+                result =
+                    captchaWebBrowser.Document.GetElementById("validatationResult").InnerHtml;
+            }
+            catch
+            {
+                return;
+            }
+
+            if (result.Trim() == @"User Created")
+            {
+                (ParentForm as CreateAccoutForm).GoNext();
+            }
+        }
+
+        private void newCpatchaButton_Click(object sender, EventArgs e)
+        {
+            string url = Main.MainDomain + "/managment/register.php";
+            object postDataBytes;
+            object headerInfo;
+            string createUserCommand; 
+
+            headerInfo = "Content-Type: application/x-www-form-urlencoded\n\r";
+            createUserCommand = "action=" + "refreshCaptcha";   // create new catacha 
+
+            postDataBytes = System.Text.Encoding.ASCII.GetBytes(createUserCommand);
+            captchaWebBrowser.Navigate(url, "", (byte[])postDataBytes, (string)headerInfo);
+        }
+
+        private void autoSignInCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!(ParentForm is CreateAccoutForm))
+                    return;
+
+                string username = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccoutForm).userName); 
+                string password = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccoutForm).password); 
+
+                Main.accountForm.UpdateUserPass(username, password);
+
+                Main.accountForm.UpdateRememberMe(autoSignInCheckBox.Checked);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void sendNewCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!(ParentForm is CreateAccoutForm))
+                return;
+
+            (ParentForm as CreateAccoutForm).acceptNews = sendNewCheckBox.Checked;  
+        }
+
+        private void acceptMsgCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!(ParentForm is CreateAccoutForm))
+                return;
+            (ParentForm as CreateAccoutForm).acceptMsg = acceptMsgCheckBox.Checked; 
+        }
+
+
+        private void pictureBox3_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("http://www.ellarel.example/info/terms.html");
+        }
+    }
+}
