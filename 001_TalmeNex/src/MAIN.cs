@@ -7,7 +7,6 @@ using System.Runtime.InteropServices.ComTypes;
 using Microsoft.Win32;
 using System.Threading;
 using TalmeNex.Managers;
-using BitFactory.Logging;
 using System.Configuration;
 using System.Reflection;
 using TalmeNex.Utilities;
@@ -63,6 +62,16 @@ namespace TalmeNex
         public static bool production;
         private bool runEllarelTest;
         private ellarelTester tester;
+
+        /// <summary>
+        /// The config's MainDomain setting, when it is there, points the program at another server.
+        /// </summary>
+        static Main()
+        {
+            string domain = ConfigurationManager.AppSettings["MainDomain"];
+            if (!string.IsNullOrEmpty(domain))
+                MainDomain = domain;
+        }
 
         public Main()
         {

@@ -28,7 +28,7 @@ namespace TalmeNex.DataObjects
             Init();
         }
 
-        private ContentData Find(int id)
+        public ContentData Find(int id)
         {
             foreach (ContentData item in contentData)
             {

@@ -1,4 +1,5 @@
 using TalmeNex.DataSetSqlLiteTableAdapters;
+using TalmeNex.UserControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;

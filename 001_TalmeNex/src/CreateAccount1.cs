@@ -1,0 +1,90 @@
+using System;
+using System.Windows.Forms;
+
+namespace TalmeNex
+{
+    public partial class CreateAccount1 : UserControl
+    {
+        public CreateAccount1()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// First run (J13): asks the server for a guest account and hands it to the Account panel.
+        /// Errors propagate to the caller.
+        /// </summary>
+        public static void CreateGuestAccount()
+        {
+            string answer = Utils.Instance.HttpPost(Main.MainDomain + "/managment/collector.php",
+                "action=CreateGuestAccount");
+
+            ReponseParser.Instance.Response = answer;
+            string result = ReponseParser.Instance.GetResponse("validatationResult");
+            if (result == null || result.Trim() != "OK")
+                return;
+
+            string user = ReponseParser.Instance.GetResponse("user");
+            string pass = ReponseParser.Instance.GetResponse("pass");
+
+            Main.accountForm.UpdateUserPass(user, pass);
+            Main.accountForm.UpdateRememberMe(true);
+        }
+
+        /// <summary>
+        /// Shows the values kept in the wizard (after Back).
+        /// </summary>
+        public void ShowValues()
+        {
+            if (!(ParentForm is CreateAccoutForm))
+                return;
+            CreateAccoutForm form = ParentForm as CreateAccoutForm;
+            userNameTextBox.Text = form.userName;
+            passwordTextBox.Text = form.password;
+            fullNameTextBox.Text = form.fullName;
+            publicNameCheckBox.Checked = form.publicName;
+        }
+
+        private bool ValidateFields(out string err)
+        {
+            if (userNameTextBox.Text == null || userNameTextBox.Text == "")
+            {
+                err = "Missing user name";
+                return false;
+            }
+            if (passwordTextBox.Text == null || passwordTextBox.Text == "")
+            {
+                err = "Missing password";
+                return false;
+            }
+
+            err = "Success";
+            return true;
+        }
+
+        private void nextButton_Click(object sender, EventArgs e)
+        {
+            string err;
+            if (!ValidateFields(out err))
+            {
+                MessageBox.Show(err);
+                return;
+            }
+
+            if (!(ParentForm is CreateAccoutForm))
+                return;
+
+            CreateAccoutForm form = ParentForm as CreateAccoutForm;
+            form.userName = userNameTextBox.Text;
+            form.password = passwordTextBox.Text;
+            form.fullName = fullNameTextBox.Text;
+            form.publicName = publicNameCheckBox.Checked;
+            form.GoNext();
+        }
+
+        private void cancleButton_Click(object sender, EventArgs e)
+        {
+            ParentForm.Close();
+        }
+    }
+}

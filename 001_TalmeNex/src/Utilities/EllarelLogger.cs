@@ -1,0 +1,24 @@
+namespace TalmeNex.Utilities
+{
+    /// <summary>
+    /// The logging switch of the debug menus.
+    /// </summary>
+    class EllarelLogger
+    {
+        private static EllarelLogger instance;
+
+        public bool loogingActive;
+
+        public static EllarelLogger Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    instance = new EllarelLogger();
+                }
+                return instance;
+            }
+        }
+    }
+}
