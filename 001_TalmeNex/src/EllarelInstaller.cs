@@ -65,8 +65,10 @@ namespace TalmeNex
             {
                 WebResponse resp = webRequest.GetResponse();
                 if (resp == null) return null;
-                StreamReader sr = new StreamReader(resp.GetResponseStream());
-                return sr.ReadToEnd().Trim();
+                // Closing the reader closes the response, which frees its connection for the next
+                // post.
+                using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
+                    return sr.ReadToEnd().Trim();
             }
             catch (WebException ex)
             {

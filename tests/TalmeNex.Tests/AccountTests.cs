@@ -66,7 +66,13 @@ namespace TalmeNex.Tests
             Assert.Equal("true", ProgramFixture.Param("rememberMe"));
             Assert.Equal("bob", ProgramFixture.Field<TextBox>(TalmeNex.Main.signature, "previewTextBox").Text.Split(' ').Last().Trim());
 
-            program.Ui(() => ProgramFixture.Field<Button>(account, "signInButton").PerformClick());
+            program.Ui(() =>
+            {
+                program.Main.Show();
+                ProgramFixture.Field<ListView>(program.Main, "listView1").Items[2].Selected = true;
+                ProgramFixture.Field<Button>(account, "signInButton").PerformClick();
+                program.Main.Hide();
+            });
             Assert.False(Settings.Instance.Authenticated);
             Assert.Equal("Signed out", ProgramFixture.Field<Label>(account, "statusLable").Text);
             Assert.Equal("", ProgramFixture.Field<TextBox>(account, "userNameTextBox").Text);
