@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Starts the program here with its stand-ins: the blog-publisher server stand-in on 127.0.0.1
-# (stubs/server.py, log in server.log, user demo/demo), an Xvfb display when none is set, trayer
-# for the notification area, and the Win32 stand-in (stubs/win32) through LD_LIBRARY_PATH and
-# LD_PRELOAD. Arguments go to the program (for example "/u=setup.msi").
+# (stubs/server.py, log in server.log, user demo/demo), an Xvfb display with openbox when none
+# is set, trayer for the notification area, and the Win32 stand-in (stubs/win32) through
+# LD_LIBRARY_PATH and LD_PRELOAD. Arguments go to the program (for example "/u=setup.msi").
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build 001_TalmeNex/TalmeNex.csproj -nologo -v q
@@ -20,6 +20,8 @@ if [ -z "${DISPLAY:-}" ]; then
   Xvfb "$DISPLAY" -screen 0 1024x768x24 &
   pids+=($!)
   sleep 1
+  openbox &
+  pids+=($!)
 fi
 if ! pgrep -x trayer >/dev/null; then
   trayer --edge bottom --align right --widthtype request --heighttype pixel --height 24 &

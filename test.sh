@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Builds both parts and the tests, then runs the tests under Mono inside Xvfb, with the Win32
-# stand-in loaded as start.sh loads it. The tests start the server stand-in themselves.
+# Builds both parts and the tests, then runs the tests under Mono inside Xvfb with a window
+# manager (openbox, which minimizes windows), with the Win32 stand-in loaded as start.sh loads it. The tests start the server stand-in themselves.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/TalmeNex.Tests/TalmeNex.Tests.csproj -nologo -v q
@@ -8,7 +8,7 @@ bin="$PWD/tests/TalmeNex.Tests/bin/Debug/net48"
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export LD_LIBRARY_PATH="$bin" MONO_IOMAP=all
 set +e
-xvfb-run -a env LD_PRELOAD="$bin/libuser32.so" mono "$runner" "$bin/TalmeNex.Tests.dll" -noshadow -parallel none | tee /tmp/talmenex-tests.log
+xvfb-run -a sh -c "openbox & sleep 1; LD_PRELOAD='$bin/libuser32.so' mono '$runner' '$bin/TalmeNex.Tests.dll' -noshadow -parallel none" | tee /tmp/talmenex-tests.log
 status=${PIPESTATUS[0]}
 set -e
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/talmenex-tests.log | tail -1)

@@ -68,8 +68,7 @@ namespace TalmeNex.Tests
 
             program.Ui(() =>
             {
-                program.Main.Show();
-                ProgramFixture.Field<ListView>(program.Main, "listView1").Items[2].Selected = true;
+                program.OpenPanel(2);
                 ProgramFixture.Field<Button>(account, "signInButton").PerformClick();
                 program.Main.Hide();
             });

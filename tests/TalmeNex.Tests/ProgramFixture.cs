@@ -86,6 +86,27 @@ namespace TalmeNex.Tests
         }
 
         /// <summary>
+        /// Opens the settings window from the tray menu and picks a panel in its list, as a user
+        /// does. Runs on the UI thread. Under Mono the window manager's late notice that the
+        /// window, shown while minimized, was iconified can hide it again, so Settings is clicked
+        /// until the window stays.
+        /// </summary>
+        public void OpenPanel(int index)
+        {
+            for (int wait = 0; wait < 20 && !(Main.Visible && Main.WindowState == FormWindowState.Normal); wait++)
+            {
+                Field<ContextMenuStrip>(Main, "contextMenuStrip1").Items["openControlToolStripMenuItem"].PerformClick();
+                for (int events = 0; events < 5; events++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+            }
+            Field<ListView>(Main, "listView1").Items[index].Selected = true;
+            Application.DoEvents();
+        }
+
+        /// <summary>
         /// Runs action on the UI thread and closes each message box it shows, returning their texts.
         /// </summary>
         public List<string> WithMessageBoxes(Action action)

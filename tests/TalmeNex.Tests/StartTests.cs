@@ -61,11 +61,9 @@ namespace TalmeNex.Tests
 
             string[] shown = program.Ui(() =>
             {
-                main.Show();
                 return Enumerable.Range(0, 5).Select(i =>
                 {
-                    list.Items[i].Selected = true;
-                    Application.DoEvents();
+                    program.OpenPanel(i);
                     return string.Join(",", split.Panel2.Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.GetType().Name));
                 }).ToArray();
             });
@@ -100,9 +98,13 @@ namespace TalmeNex.Tests
             Main main = program.Main;
             program.Ui(() =>
             {
-                main.Show();
+                program.OpenPanel(0);
                 main.Close();
-                Application.DoEvents();
+                for (int wait = 0; wait < 30 && main.Visible; wait++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
             });
 
             Assert.False(main.IsDisposed);
