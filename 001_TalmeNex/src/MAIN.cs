@@ -755,8 +755,10 @@ namespace TalmeNex
 
             this.quit = true;
             // With quit true, the base handler turns SC_CLOSE into a close, and OnClosing then
-            // lets it through.
+            // lets it through. Mono's base handler does not, so Close follows; where the form is
+            // closed already it only disposes it again.
             this.WndProc(ref m);
+            Close();
         }
 
         private void onToolStripMenuItem_Click(object sender, EventArgs e)

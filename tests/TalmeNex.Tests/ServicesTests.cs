@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using PrileVel.RegistrySettings;
@@ -105,16 +106,21 @@ namespace TalmeNex.Tests
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)), true);
             File.Delete(Path.Combine(dir, "smcdb"));
             string config = Path.Combine(dir, "TalmeNex.exe.config");
-            File.WriteAllText(config, File.ReadAllText(config).Replace("key=\"MainDomain\" value=\"\"", "key=\"MainDomain\" value=\"" + program.ServerUrl + "\""));
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "key=\"MainDomain\" value=\"[^\"]*\"", "key=\"MainDomain\" value=\"" + program.ServerUrl + "\""));
             string exe = Path.Combine(dir, "TalmeNex.exe");
 
-            RunProgram(exe, "");
-            Assert.NotEmpty(RegistryFiles(exe));
-            Assert.NotEmpty(RegistryFiles("name=\"" + Main.AppExe + "\""));
+            string runValue = "name=\"" + Main.AppExe + "\"";
+            // Mono writes a changed key 3 s after the change: this process's own pending writes
+            // go first, so they cannot overwrite what the other process writes.
+            Thread.Sleep(4000);
 
-            RunProgram(exe, "/u=setup.msi");
+            RunProgram(exe, "", () => RegistryFiles(exe).Any() && RegistryFiles(runValue).Any());
+            Assert.NotEmpty(RegistryFiles(exe));
+            Assert.NotEmpty(RegistryFiles(runValue));
+
+            RunProgram(exe, "/u=setup.msi", () => !RegistryFiles(exe).Any() && !RegistryFiles(runValue).Any());
             Assert.Empty(RegistryFiles(exe));
-            Assert.Empty(RegistryFiles("name=\"" + Main.AppExe + "\""));
+            Assert.Empty(RegistryFiles(runValue));
         }
 
         private static string[] RegistryFiles(string text)
@@ -124,10 +130,15 @@ namespace TalmeNex.Tests
                 .Where(file => File.ReadAllText(file).Contains(text)).ToArray();
         }
 
-        private static void RunProgram(string exe, string args)
+        /// <summary>
+        /// Runs the program until done holds (Mono writes its registry a few seconds after a
+        /// change) or 30 seconds pass, then ends it.
+        /// </summary>
+        private static void RunProgram(string exe, string args, Func<bool> done)
         {
             Process run = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + args) { UseShellExecute = false });
-            Thread.Sleep(10000);
+            for (int wait = 0; wait < 60 && !done(); wait++)
+                Thread.Sleep(500);
             if (!run.HasExited)
                 run.Kill();
         }

@@ -107,6 +107,7 @@ namespace TalmeNex.GUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Dock = System.Windows.Forms.DockStyle.Fill;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.removeButton);
             this.Controls.Add(this.domainGridView);
