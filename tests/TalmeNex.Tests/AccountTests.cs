@@ -105,6 +105,39 @@ namespace TalmeNex.Tests
         }
 
         [Fact]
+        public void UpdateRecoverySignsInOnceWithoutRememberMe()
+        {
+            program.Post("/stand-in/control", "adduser=gina&pass=pw5");
+            ProgramFixture.SetParam("user", "gina");
+            ProgramFixture.SetParam("pass", "pw5");
+            ProgramFixture.SetParam("rememberMe", "false");
+            ProgramFixture.SetParam("updateDone", "true");
+            ProgramFixture.Reset(typeof(Settings));
+            Account saved = Main.accountForm;
+            try
+            {
+                program.Ui(() =>
+                {
+                    Main.accountForm = new Account();
+                    Main.accountForm.UpdateUserPass("gina", "pw5");
+                    program.Main.CheckForUpadteRecovery();
+                    program.Main.InitSignIn();
+                });
+                Assert.True(Settings.Instance.Authenticated);
+                Assert.False(Settings.Instance.forceConnect);
+
+                Settings.Instance.Authenticated = false;
+                program.Ui(() => program.Main.InitSignIn());
+                Assert.False(Settings.Instance.Authenticated);
+            }
+            finally
+            {
+                ProgramFixture.SetParam("updateDone", "false");
+                Main.accountForm = saved;
+            }
+        }
+
+        [Fact]
         public void AccountOptionsWriteAutoStartAndAutoUpdate()
         {
             Account account = Main.accountForm;
@@ -127,6 +160,7 @@ namespace TalmeNex.Tests
             Account account = program.Ui(() => new Account());
             program.Ui(() =>
             {
+                ProgramFixture.Field<TextBox>(account, "userNameTextBox").Text = "dave";
                 ProgramFixture.Field<TextBox>(account, "userNameTextBox").Text = "";
             });
             var texts = program.WithMessageBoxes(() => ProgramFixture.Field<Button>(account, "forgotButton").PerformClick());

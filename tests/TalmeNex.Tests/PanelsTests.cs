@@ -51,6 +51,40 @@ namespace TalmeNex.Tests
         }
 
         [Fact]
+        public void ContentGridSortsByTheClickedColumnBothWays()
+        {
+            AddContent("Bravo", "b", "x");
+            AddContent("Alpha", "a", "x");
+            AddContent("Charlie", "c", "x");
+            ProgramFixture.Reset(typeof(ContentControlData));
+            PublishedContent panel = program.Ui(() => new PublishedContent());
+            DataGridView grid = ProgramFixture.Field<DataGridView>(panel, "contentGridView");
+            DataGridViewColumn title = ProgramFixture.Field<DataGridViewColumn>(panel, "titleColumn");
+
+            Func<string[]> titles = () => program.Ui(() => grid.Rows.Cast<DataGridViewRow>()
+                .Select(r => ((ContentData)r.DataBoundItem).Title).Where(t => t == "Alpha" || t == "Bravo" || t == "Charlie").ToArray());
+            program.Ui(() => grid.Sort(title, System.ComponentModel.ListSortDirection.Ascending));
+            Assert.Equal(new[] { "Alpha", "Bravo", "Charlie" }, titles());
+            program.Ui(() => grid.Sort(title, System.ComponentModel.ListSortDirection.Descending));
+            Assert.Equal(new[] { "Charlie", "Bravo", "Alpha" }, titles());
+        }
+
+        [Fact]
+        public void DomainStatusOutsideTheListStaysUnstored()
+        {
+            ProgramFixture.Reset(typeof(DomainControlData));
+            DomainControlData.Instance.Add("odd.example", 3, null);
+            DomainData odd = DomainControlData.Instance.Data.Single(d => d.Domain == "odd.example");
+
+            odd.PublishStatus = "no such status";
+            DomainControlData.Instance.Add("odd.example", 0, "again");
+
+            Assert.Equal(3m, new sitesInfoTableAdapter().GetData().Cast<DataSetSqlLite.sitesInfoRow>().Single(r => r.siteUrl == "odd.example").siteToolBarStatus);
+            Assert.Single(new sitesInfoTableAdapter().GetData().Cast<DataSetSqlLite.sitesInfoRow>(), r => r.siteUrl == "odd.example");
+            Assert.Null(TalmeNex.UserControls.TagsControl.GetDefaultTagsFromDB("odd.example"));
+        }
+
+        [Fact]
         public void DomainPanelListsSitesAndStoresTagAndStatusChanges()
         {
             ProgramFixture.Reset(typeof(DomainControlData));
