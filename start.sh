@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Starts the program here with its stand-ins: the blog-publisher server stand-in on 127.0.0.1
 # (stubs/server.py, log in server.log, user demo/demo), an Xvfb display with openbox when none
-# is set, trayer for the notification area, and the Win32 stand-in (stubs/win32) through
-# LD_LIBRARY_PATH and LD_PRELOAD. Arguments go to the program (for example "/u=setup.msi").
+# is set, trayer for the notification area, the fonts stand-in (stubs/fonts.conf), and the Win32
+# stand-in (stubs/win32) through LD_LIBRARY_PATH and LD_PRELOAD. Arguments go to the program
+# (for example "/u=setup.msi").
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build 001_TalmeNex/TalmeNex.csproj -nologo -v q
@@ -27,4 +28,5 @@ if ! pgrep -x trayer >/dev/null; then
   trayer --edge bottom --align right --widthtype request --heighttype pixel --height 24 &
   pids+=($!)
 fi
-LD_LIBRARY_PATH="$bin" LD_PRELOAD="$bin/libuser32.so" MONO_IOMAP=all mono "$bin/TalmeNex.exe" "$@"
+FONTCONFIG_FILE="$PWD/stubs/fonts.conf" LD_LIBRARY_PATH="$bin" LD_PRELOAD="$bin/libuser32.so" MONO_IOMAP=all \
+  mono "$bin/TalmeNex.exe" "$@"

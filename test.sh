@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 dotnet build tests/TalmeNex.Tests/TalmeNex.Tests.csproj -nologo -v q
 bin="$PWD/tests/TalmeNex.Tests/bin/Debug/net48"
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-export LD_LIBRARY_PATH="$bin" MONO_IOMAP=all
+export LD_LIBRARY_PATH="$bin" MONO_IOMAP=all FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
 set +e
 xvfb-run -a sh -c "openbox & sleep 1; LD_PRELOAD='$bin/libuser32.so' mono '$runner' '$bin/TalmeNex.Tests.dll' -noshadow -parallel none" | tee /tmp/talmenex-tests.log
 status=${PIPESTATUS[0]}
