@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
 # Starts the program here with its stand-ins: the blog-publisher server stand-in on 127.0.0.1
-# (stubs/server.py, log in server.log, user demo/demo), an Xvfb display with openbox when none
-# is set, trayer for the notification area, the fonts stand-in (stubs/fonts.conf), and the Win32
-# stand-in (stubs/win32) through LD_LIBRARY_PATH and LD_PRELOAD. Arguments go to the program
-# (for example "/u=setup.msi").
+# (stubs/server.py; log in server.log, state in server-state.json, user demo/demo), an Xvfb
+# display with openbox when none is set, trayer for the notification area, the fonts stand-in
+# (stubs/fonts.conf), and the Win32 stand-in (stubs/win32) through LD_LIBRARY_PATH and
+# LD_PRELOAD. Arguments go to the program (for example "/u=setup.msi").
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build 001_TalmeNex/TalmeNex.csproj -nologo -v q
@@ -13,7 +13,7 @@ sed -i "s|key=\"MainDomain\" value=\"[^\"]*\"|key=\"MainDomain\" value=\"http://
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
 if ! curl -s "http://127.0.0.1:$port/stand-in/state" >/dev/null; then
-  python3 stubs/server.py --port "$port" --log server.log --user demo:demo &
+  python3 stubs/server.py --port "$port" --log server.log --state server-state.json --user demo:demo &
   pids+=($!)
 fi
 if [ -z "${DISPLAY:-}" ]; then

@@ -3,9 +3,11 @@
 # It listens on 127.0.0.1 only, keeps real in-memory state (users, the issued captcha,
 # statistics counters, queued messages, the offered version) and logs every request it gets.
 # Usage: python3 stubs/server.py [--port 8765] [--log FILE] [--user NAME:PASS ...] [--version X.Y.Z.W]
+#        [--state FILE]   (the state is kept in FILE across restarts)
 import argparse
 import html
 import json
+import os
 import random
 import signal
 import string
@@ -28,6 +30,7 @@ STATE = {
     "requests": 0,
 }
 LOG_FILE = None
+STATE_FILE = None
 PORT = 8765
 XML_HEAD = '<?xml version="1.0"?>'
 
@@ -104,6 +107,9 @@ class Handler(BaseHTTPRequestHandler):
         try:
             with LOCK:
                 self._route(method, path, args)
+                if STATE_FILE:
+                    with open(STATE_FILE, "w", encoding="utf-8") as f:
+                        json.dump(STATE, f)
         except BrokenPipeError:
             pass
 
@@ -143,8 +149,6 @@ class Handler(BaseHTTPRequestHandler):
                               {"Content-Disposition": "attachment; filename=ellarel_setup.msi"})
         if path == "/stand-in/control" and method == "POST":
             return self._control(a)
-        if path == "/stand-in/state" and method == "GET":
-            return self._send(200, json.dumps(state_json(), indent=1), "application/json")
         return self._send(404, page("Not found", "<h1>Not found</h1>"))
 
     def _collector(self, a):
@@ -226,28 +230,21 @@ class Handler(BaseHTTPRequestHandler):
         return self._send(200, "OK", "text/plain; charset=utf-8")
 
 
-def state_json():
-    return {
-        "users": STATE["users"],
-        "captcha": STATE["captcha"],
-        "counts": {"stats": STATE["stats"], "user_stats": STATE["user_stats"],
-                   "requests": STATE["requests"]},
-        "messages": STATE["messages"],
-        "version": STATE["version"],
-        "maintenance": STATE["maintenance"],
-    }
-
-
 def main():
-    global LOG_FILE, PORT
+    global LOG_FILE, PORT, STATE_FILE
     ap = argparse.ArgumentParser(description="Blog-publisher server stand-in (127.0.0.1 only)")
     ap.add_argument("--port", type=int, default=8765)
     ap.add_argument("--log")
     ap.add_argument("--user", action="append", default=[], metavar="NAME:PASS")
-    ap.add_argument("--version", default="1.0.0.0")
+    ap.add_argument("--version")
+    ap.add_argument("--state", help="JSON file that keeps the state across restarts")
     opts = ap.parse_args()
-    LOG_FILE, PORT = opts.log, opts.port
-    STATE["version"] = opts.version
+    LOG_FILE, PORT, STATE_FILE = opts.log, opts.port, opts.state
+    if STATE_FILE and os.path.exists(STATE_FILE):
+        with open(STATE_FILE, encoding="utf-8") as f:
+            STATE.update(json.load(f))
+    if opts.version:
+        STATE["version"] = opts.version
     for spec in opts.user:
         name, _, pw = spec.partition(":")
         add_user(name, pw)
