@@ -12,25 +12,40 @@ namespace TalmeNex
     /// </summary>
     public class DataSetSqlLite : DataSet
     {
-        public class ContentElementsDataTable : DataTable, IEnumerable
+        /// <summary>
+        /// A table that makes rows of its typed row class and enumerates them.
+        /// </summary>
+        public class TypedTable : DataTable, IEnumerable
         {
-            public ContentElementsDataTable() : base("ContentElements")
+            private readonly Type rowType;
+            private readonly Func<DataRowBuilder, DataRow> newRow;
+
+            protected TypedTable(string name, Type rowType, Func<DataRowBuilder, DataRow> newRow) : base(name)
             {
+                this.rowType = rowType;
+                this.newRow = newRow;
             }
 
             protected override Type GetRowType()
             {
-                return typeof(ContentElementsRow);
+                return rowType;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
-                return new ContentElementsRow(builder);
+                return newRow(builder);
             }
 
             public IEnumerator GetEnumerator()
             {
                 return Rows.GetEnumerator();
+            }
+        }
+
+        public class ContentElementsDataTable : TypedTable
+        {
+            public ContentElementsDataTable() : base("ContentElements", typeof(ContentElementsRow), builder => new ContentElementsRow(builder))
+            {
             }
         }
 
@@ -56,25 +71,10 @@ namespace TalmeNex
             public bool IsStatusNull() { return IsNull("Status"); }
         }
 
-        public class sitesInfoDataTable : DataTable, IEnumerable
+        public class sitesInfoDataTable : TypedTable
         {
-            public sitesInfoDataTable() : base("sitesInfo")
+            public sitesInfoDataTable() : base("sitesInfo", typeof(sitesInfoRow), builder => new sitesInfoRow(builder))
             {
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(sitesInfoRow);
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return new sitesInfoRow(builder);
-            }
-
-            public IEnumerator GetEnumerator()
-            {
-                return Rows.GetEnumerator();
             }
         }
 

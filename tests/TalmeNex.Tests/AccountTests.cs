@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using TalmeNex;
@@ -78,13 +79,16 @@ namespace TalmeNex.Tests
             Assert.Equal("false", ProgramFixture.Param("rememberMe"));
         }
 
-        [Fact]
-        public void RememberedLoginSignsInAtStart()
+        /// <summary>
+        /// Stores a registered user's login as a start finds it, then runs start on a new Account
+        /// panel as the start builds one.
+        /// </summary>
+        private void StartWithStoredLogin(string user, string pass, string rememberMe, Action start)
         {
-            program.Post("/stand-in/control", "adduser=carol&pass=pw2");
-            ProgramFixture.SetParam("user", "carol");
-            ProgramFixture.SetParam("pass", "pw2");
-            ProgramFixture.SetParam("rememberMe", "true");
+            program.Post("/stand-in/control", "adduser=" + user + "&pass=" + pass);
+            ProgramFixture.SetParam("user", user);
+            ProgramFixture.SetParam("pass", pass);
+            ProgramFixture.SetParam("rememberMe", rememberMe);
             ProgramFixture.Reset(typeof(Settings));
             Account saved = Main.accountForm;
             try
@@ -92,11 +96,8 @@ namespace TalmeNex.Tests
                 program.Ui(() =>
                 {
                     Main.accountForm = new Account();
-                    program.Main.InitSignIn();
+                    start();
                 });
-
-                Assert.True(Settings.Instance.Authenticated);
-                Assert.Equal("carol", Settings.Instance.User);
             }
             finally
             {
@@ -105,20 +106,22 @@ namespace TalmeNex.Tests
         }
 
         [Fact]
+        public void RememberedLoginSignsInAtStart()
+        {
+            StartWithStoredLogin("carol", "pw2", "true", () => program.Main.InitSignIn());
+
+            Assert.True(Settings.Instance.Authenticated);
+            Assert.Equal("carol", Settings.Instance.User);
+        }
+
+        [Fact]
         public void UpdateRecoverySignsInOnceWithoutRememberMe()
         {
-            program.Post("/stand-in/control", "adduser=gina&pass=pw5");
-            ProgramFixture.SetParam("user", "gina");
-            ProgramFixture.SetParam("pass", "pw5");
-            ProgramFixture.SetParam("rememberMe", "false");
             ProgramFixture.SetParam("updateDone", "true");
-            ProgramFixture.Reset(typeof(Settings));
-            Account saved = Main.accountForm;
             try
             {
-                program.Ui(() =>
+                StartWithStoredLogin("gina", "pw5", "false", () =>
                 {
-                    Main.accountForm = new Account();
                     Main.accountForm.UpdateUserPass("gina", "pw5");
                     program.Main.CheckForUpadteRecovery();
                     program.Main.InitSignIn();
@@ -133,7 +136,6 @@ namespace TalmeNex.Tests
             finally
             {
                 ProgramFixture.SetParam("updateDone", "false");
-                Main.accountForm = saved;
             }
         }
 
