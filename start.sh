@@ -12,7 +12,7 @@ port=8765
 sed -i "s|key=\"MainDomain\" value=\"[^\"]*\"|key=\"MainDomain\" value=\"http://127.0.0.1:$port\"|" "$bin/TalmeNex.exe.config"
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
-if ! curl -s "http://127.0.0.1:$port/stand-in/state" >/dev/null; then
+if ! curl -sf "http://127.0.0.1:$port/info/ellarel_test.php" >/dev/null; then
   python3 stubs/server.py --port "$port" --log server.log --state server-state.json --user demo:demo &
   pids+=($!)
 fi

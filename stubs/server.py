@@ -27,7 +27,6 @@ STATE = {
     "version": "1.0.0.0",
     "maintenance": False,
     "guest_seq": 0,
-    "requests": 0,
 }
 LOG_FILE = None
 STATE_FILE = None
@@ -90,15 +89,12 @@ class Handler(BaseHTTPRequestHandler):
         for k, v in (extra or {}).items():
             self.send_header(k, v)
         self.end_headers()
-        if self.command != "HEAD":
-            self.wfile.write(data)
+        self.wfile.write(data)
 
     def _handle(self, method):
         raw = self._read() if method == "POST" else ""
         body = unquote_plus(raw).replace("\r", "\\r").replace("\n", "\\n")
         log_line(("%s %s %s" % (method, self.path, body)).rstrip())
-        with LOCK:
-            STATE["requests"] += 1
         parts = urlsplit(self.path)
         path = parts.path
         q = {k: v[-1] for k, v in parse_qs(parts.query, keep_blank_values=True).items()}
@@ -118,9 +114,6 @@ class Handler(BaseHTTPRequestHandler):
 
     def do_POST(self):
         self._handle("POST")
-
-    def do_HEAD(self):
-        self._handle("HEAD")
 
     def _route(self, method, path, a):
         if path == "/managment/collector.php" and method == "POST":
@@ -144,7 +137,7 @@ class Handler(BaseHTTPRequestHandler):
             name = a.get("user", "")
             return self._send(200, page("Ellarel test", "<h1>Ellarel test page</h1><p id=\"user\">"
                                         "Test page for user %s</p>" % html.escape(name)))
-        if path == "/download/ellarel_setup.msi" and method in ("GET", "HEAD"):
+        if path == "/download/ellarel_setup.msi" and method == "GET":
             return self._send(200, installer_bytes(), "application/octet-stream",
                               {"Content-Disposition": "attachment; filename=ellarel_setup.msi"})
         if path == "/stand-in/control" and method == "POST":

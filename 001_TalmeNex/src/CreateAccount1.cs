@@ -11,7 +11,7 @@ namespace TalmeNex
         }
 
         /// <summary>
-        /// First run (J13): asks the server for a guest account and hands it to the Account panel.
+        /// First run: asks the server for a guest account and hands it to the Account panel.
         /// Errors propagate to the caller.
         /// </summary>
         public static void CreateGuestAccount()

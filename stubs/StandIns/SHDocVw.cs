@@ -26,19 +26,15 @@ namespace SHDocVw
         public bool Visible { get; set; }
         public int HWND { get; private set; }
         public string FullName { get { return Path.Combine("Internet Explorer", "iexplore.exe"); } }
-        public string LocationURL { get; private set; }
         /// <summary>An mshtml.HTMLDocumentClass for the last reply; null before the first Navigate.</summary>
         public object Document { get; private set; }
-        /// <summary>The text of the last reply (stand-in only, for checks).</summary>
-        public string ReplyText { get; private set; }
 
         /// <summary>
         /// POSTs PostData (a byte[]) when given, else GETs; Headers is "Name: value" lines
-        /// (Content-Type among them). Waits for the reply; an error reply's text is kept too.
+        /// (Content-Type among them). Waits for the reply; an error reply gives a document too.
         /// </summary>
         public void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers)
         {
-            LocationURL = URL;
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(URL);
             req.Timeout = 15000;
             foreach (string line in ((Headers as string) ?? "").Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries))
@@ -62,15 +58,12 @@ namespace SHDocVw
             catch (WebException e)
             {
                 resp = e.Response as HttpWebResponse;
-                if (resp == null) { ReplyText = null; Document = null; return; }
+                if (resp == null) { Document = null; return; }
             }
             using (resp)
             using (StreamReader r = new StreamReader(resp.GetResponseStream(), Encoding.UTF8))
-            {
-                LocationURL = resp.ResponseUri.ToString();
-                ReplyText = r.ReadToEnd();
-            }
-            Document = new mshtml.HTMLDocumentClass(ReplyText);
+                r.ReadToEnd();
+            Document = new mshtml.HTMLDocumentClass();
         }
     }
 

@@ -1,7 +1,6 @@
 // Stand-in for Internet Explorer's mshtml interop library, which does not exist on Linux/Mono:
 // plain C# types with just the members the built program code touches.
 using System.Runtime.InteropServices;
-using System.Text.RegularExpressions;
 
 namespace mshtml
 {
@@ -57,15 +56,9 @@ namespace mshtml
         IHTMLWindow2 parentWindow { get; }
     }
 
-    /// <summary>The page SHDocVw.InternetExplorer loaded: its title; no element tree.</summary>
+    /// <summary>The page SHDocVw.InternetExplorer loaded; no element tree.</summary>
     public class HTMLDocumentClass : IHTMLDocument2
     {
-        public HTMLDocumentClass(string html)
-        {
-            Match m = Regex.Match(html ?? "", @"<title[^>]*>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            title = m.Success ? System.Net.WebUtility.HtmlDecode(m.Groups[1].Value.Trim()) : "";
-        }
-
         public string title { get; set; }
         public IHTMLElement activeElement { get { return null; } }
         public IHTMLSelectionObject selection { get { return null; } }

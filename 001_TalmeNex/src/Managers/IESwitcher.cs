@@ -18,16 +18,34 @@ namespace TalmeNex.Managers
 
         private readonly Dictionary<IntPtr, Tab> tabs = new Dictionary<IntPtr, Tab>();
 
-        public IntPtr ExplorerHandle { get; set; }
+        private IntPtr explorerHandle;
+
+        public IntPtr ExplorerHandle
+        {
+            get
+            {
+                return explorerHandle;
+            }
+            set
+            {
+                explorerHandle = value;
+            }
+        }
 
         public SHDocVw.InternetExplorer CurrentExplorer
         {
             get
             {
                 lock (tabs)
+                {
                     foreach (Tab tab in tabs.Values)
+                    {
                         if (tab.Explorer != null && (IntPtr)tab.Explorer.HWND == ExplorerHandle)
+                        {
                             return tab.Explorer;
+                        }
+                    }
+                }
                 return null;
             }
         }
@@ -36,7 +54,9 @@ namespace TalmeNex.Managers
         {
             lock (tabs)
             {
-                Tab t = new Tab { Frame = frame, Type = type };
+                Tab t = new Tab();
+                t.Frame = frame;
+                t.Type = type;
                 tabs[tab] = t;
                 t.Explorer = FindExplorer(frame);
             }
@@ -45,15 +65,27 @@ namespace TalmeNex.Managers
         public void FetchMissingDocuments()
         {
             lock (tabs)
+            {
                 foreach (Tab tab in tabs.Values)
+                {
                     if (tab.Explorer == null || tab.Explorer.Document == null)
-                        tab.Explorer = FindExplorer(tab.Frame) ?? tab.Explorer;
+                    {
+                        SHDocVw.InternetExplorer found = FindExplorer(tab.Frame);
+                        if (found != null)
+                        {
+                            tab.Explorer = found;
+                        }
+                    }
+                }
+            }
         }
 
         public void Reset()
         {
             lock (tabs)
+            {
                 tabs.Clear();
+            }
             ExplorerHandle = IntPtr.Zero;
         }
 
@@ -67,12 +99,18 @@ namespace TalmeNex.Managers
             {
                 SHDocVw.InternetExplorer ie = o as SHDocVw.InternetExplorer;
                 if (ie == null || (IntPtr)ie.HWND != frame)
+                {
                     continue;
+                }
                 bool taken = false;
                 foreach (Tab t in tabs.Values)
+                {
                     taken |= t.Explorer == ie;
+                }
                 if (!taken)
+                {
                     return ie;
+                }
             }
             return null;
         }

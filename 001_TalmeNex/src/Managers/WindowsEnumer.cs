@@ -29,7 +29,19 @@ namespace TalmeNex.Managers
         [DllImport("user32.dll", CharSet = CharSet.Unicode)]
         public static extern int GetClassName(IntPtr hWnd, StringBuilder lpClassName, int nMaxCount);
 
-        public static readonly WindowsEnumer Instance = new WindowsEnumer();
+        private static WindowsEnumer instance;
+
+        public static WindowsEnumer Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    instance = new WindowsEnumer();
+                }
+                return instance;
+            }
+        }
 
         private readonly Dictionary<IntPtr, IEWindow> windows = new Dictionary<IntPtr, IEWindow>();
 
@@ -56,9 +68,13 @@ namespace TalmeNex.Managers
             {
                 string cls = ClassOf(hWnd);
                 if (cls == "Frame Tab")
+                {
                     type = BrowserType.IE8;
+                }
                 else if (cls == "TabWindowClass" && type == BrowserType.Unknown)
+                {
                     type = BrowserType.IE7;
+                }
                 return type != BrowserType.IE8;
             }, ref none);
             return type;
@@ -74,23 +90,33 @@ namespace TalmeNex.Managers
             EnumWindows(delegate(IntPtr hWnd, ref IntPtr lParam)
             {
                 if (ClassOf(hWnd) == "IEFrame")
+                {
                     frames.Add(hWnd);
+                }
                 return true;
             }, ref none);
 
             lock (windows)
             {
                 foreach (IntPtr gone in new List<IntPtr>(windows.Keys))
+                {
                     if (!frames.Contains(gone))
+                    {
                         windows.Remove(gone);
+                    }
+                }
 
                 foreach (IntPtr frame in frames)
                 {
                     IEWindow window;
                     if (windows.TryGetValue(frame, out window))
+                    {
                         window.RefreshTabs();
+                    }
                     else
+                    {
                         windows[frame] = new IEWindow(frame, TypeOf(frame));
+                    }
                 }
             }
         }
@@ -99,14 +125,18 @@ namespace TalmeNex.Managers
         {
             int count;
             lock (windows)
+            {
                 count = windows.Count;
+            }
             MessageBox.Show("IE windows: " + count);
         }
 
         public void Reset()
         {
             lock (windows)
+            {
                 windows.Clear();
+            }
         }
     }
 }
