@@ -82,8 +82,8 @@ namespace TalmeNex
                 signInButton.Enabled = true;
             }
 
-            CreateAccoutForm myForm = new CreateAccoutForm();
-            myForm.ShowDialog();
+            using (CreateAccoutForm myForm = new CreateAccoutForm())
+                myForm.ShowDialog();
         }
 
         public void Disconnect()
@@ -163,7 +163,7 @@ namespace TalmeNex
                 if (Settings.Instance.RemeberMe)
                 {
                     ta.UpdateParam(userNameTextBox.Text, "user");
-                    ta.UpdateParam(passwordTextBox.Text, "pass");
+                    ta.UpdateParam(Settings.Protect(passwordTextBox.Text), "pass");
                 }
                 if (Utils.Instance.MainApp == null)
                 {
@@ -176,6 +176,7 @@ namespace TalmeNex
             }
             catch (Exception)
             {
+                statusLable.Text = LocalsCache.Instance.GetLocalString("ConnectionError");
             }
         }
 
@@ -237,7 +238,7 @@ namespace TalmeNex
             String user = System.Web.HttpUtility.UrlEncode(Settings.Instance.User);
             String pass = System.Web.HttpUtility.UrlEncode(Settings.Instance.Password);
             String post = "user=" + user + "&" + "pass=" + pass;
-            String headers = "Content-Type: application/x-www-form-urlencoded\n\r";
+            String headers = "Content-Type: application/x-www-form-urlencoded\r\n";
             object bytes = System.Text.Encoding.ASCII.GetBytes(post);
             Utils.Instance.IEOpenOnURL(url, bytes, headers as string);
         }
@@ -255,7 +256,7 @@ namespace TalmeNex
                 }
                
                 String post = "user=" + user;
-                String headers = "Content-Type: application/x-www-form-urlencoded\n\r";
+                String headers = "Content-Type: application/x-www-form-urlencoded\r\n";
                 object bytes = System.Text.Encoding.ASCII.GetBytes(post);
                 Utils.Instance.IEOpenOnURL(url, bytes, headers as string);
             }

@@ -110,7 +110,7 @@ namespace TalmeNex
                                 + "publicName=" + publicName + delimitor
                                 + "acceptMsg=" + acceptMsg;
 
-            headerInfo = "Content-Type: application/x-www-form-urlencoded\n\r";
+            headerInfo = "Content-Type: application/x-www-form-urlencoded\r\n";
             postDataBytes = System.Text.Encoding.ASCII.GetBytes(createUserCommand);
             captchaWebBrowser.Navigate(url, "", (byte[])postDataBytes, (string)headerInfo);
 
@@ -144,7 +144,7 @@ namespace TalmeNex
             object headerInfo;
             string createUserCommand; 
 
-            headerInfo = "Content-Type: application/x-www-form-urlencoded\n\r";
+            headerInfo = "Content-Type: application/x-www-form-urlencoded\r\n";
             createUserCommand = "action=" + "refreshCaptcha";   // create new catacha 
 
             postDataBytes = System.Text.Encoding.ASCII.GetBytes(createUserCommand);
@@ -158,8 +158,8 @@ namespace TalmeNex
                 if (!(ParentForm is CreateAccoutForm))
                     return;
 
-                string username = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccoutForm).userName); 
-                string password = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccoutForm).password); 
+                string username = (ParentForm as CreateAccoutForm).userName; 
+                string password = (ParentForm as CreateAccoutForm).password; 
 
                 Main.accountForm.UpdateUserPass(username, password);
 

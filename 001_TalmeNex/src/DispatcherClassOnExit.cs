@@ -18,7 +18,7 @@ namespace TalmeNex
             doc = d;
         }
 
-        [DispId(1)]
+        [DispId(0)] // default method
         public bool DefaultMethod()
         {
             IHTMLDocument3 d3;

@@ -17,7 +17,7 @@ namespace TalmeNex
         public IntPtr hwndMenuOwner;
         public IntPtr hwndMoveSize;
         public IntPtr hwndCapred;
-        public Rectangle rcCaret;
+        public mshtml.tagRECT rcCaret;
 
         /// <summary>
         /// Reports only the active and focus handles.

@@ -103,6 +103,8 @@ namespace TalmeNex
 
                 firstTimeShow = true;
                 CheckForUnInstall();                
+                if (quit)
+                    return;
                 DataBaseChecker.Instance.Verified = true;
                 InitAddOns();
                 InitStatusArray();
@@ -168,7 +170,7 @@ namespace TalmeNex
                 GC.Collect();
 
                 // High Priority 
-                System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime;
+                System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.High;
 
                 // This is true only on the run that flipped ellarelActivated from "false" to
                 // "true".
@@ -176,8 +178,13 @@ namespace TalmeNex
                     TestEllarel(new Object());                                                                                                                                                
 
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                // A failed step leaves the form half built, so the error is shown and the program
+                // quits as it does above.
+                MessageBox.Show(e.Message, "Oops...");
+                quit = true;
+                Close();
             }
         }    
 
@@ -298,7 +305,7 @@ namespace TalmeNex
             foreach (String curStr in args)
             {
                 // The switch is written as "/u=<msi path>", and the key match ignores case.
-                // Without an '=', indexing [1] throws, and the constructor's catch absorbs it.
+                // Without an '=', indexing [1] throws, and the constructor's catch shows it.
                 // Only the text between the first and second '=' is taken as the path.
                 if (curStr.Split('=')[0].ToLower() == "/u")
                 {
@@ -308,7 +315,7 @@ namespace TalmeNex
                     string systemFolder = Environment.GetFolderPath(Environment.SpecialFolder.System);
                     // Quotes are stripped and one pair is put back, so a path with spaces reaches
                     // msiexec as a single argument.
-                    System.Diagnostics.Process.Start(systemFolder + @"\msiexec.exe", "/i \"" + msiPath.Replace("\"", "") + "\"");
+                    System.Diagnostics.Process.Start(systemFolder + @"\msiexec.exe", "/x \"" + msiPath.Replace("\"", "") + "\"");
                     this.quit = true;
                     Close();                   
                     Application.Exit();
@@ -545,18 +552,19 @@ namespace TalmeNex
 
             Hooks.GetActiveWindow();
 
-            // This pass only caches a window. It always returns null, so the document is available
-            // from the cached window on the next call.
+            // This pass only caches an Internet Explorer window. It always returns null, so the
+            // document is available from the cached window on the next call.
             foreach (object ie in shellWindows)
             {
                 if (ie is InternetExplorer)
                 {
-                    curIe = ie as InternetExplorer;
+                    InternetExplorer found = ie as InternetExplorer;
 
-                    string filename = System.IO.Path.GetFileNameWithoutExtension(curIe.FullName).ToLower();
+                    string filename = System.IO.Path.GetFileNameWithoutExtension(found.FullName).ToLower();
 
                     if ( filename.Equals("iexplore")) /* excluding explorer from browing */
                     {
+                        curIe = found;
                         object a = curIe.Document;
                         doc = curIe.Document as IHTMLDocument2;
                     }
@@ -616,6 +624,8 @@ namespace TalmeNex
 
         private void getCaretPositionToolStripMenuItem_Click(object sender, EventArgs e)
         {            
+            if (curIe == null)
+                return;
             IHTMLDocument2 myDoc = curIe.Document as IHTMLDocument2;
 
             IHTMLTxtRange range = myDoc.selection.createRange() as IHTMLTxtRange;
@@ -706,7 +716,8 @@ namespace TalmeNex
         /// <summary>
         /// Shutdown handling. On WM_QUERYENDSESSION, quit is set and 1 is returned so the session
         /// may end and a later close is not turned into a minimize. On WM_ENDSESSION, the form
-        /// closes for real. Exceptions thrown by the base handler are swallowed here.
+        /// closes for real when the session ends. Exceptions thrown by the base handler are
+        /// swallowed here.
         /// </summary>
         protected override void WndProc(ref Message m)
         {
@@ -719,8 +730,10 @@ namespace TalmeNex
             }
             else if (m.Msg == WM_ENDSESSION)
             {
-                this.quit = true;
-                Close();
+                // wParam is zero when the session goes on after all.
+                this.quit = m.WParam != IntPtr.Zero;
+                if (this.quit)
+                    Close();
             }
             // Unless quitting, the title-bar close only minimizes to the tray. Returning here
             // keeps the base handler from turning SC_CLOSE into WM_CLOSE.

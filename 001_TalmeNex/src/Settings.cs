@@ -1,10 +1,14 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
 using TalmeNex.DataSetSqlLiteTableAdapters;
 
 namespace TalmeNex
 {
     /// <summary>
     /// The account state of this run. User, password and "remember me" start from the params
-    /// table; RemeberMe saves its value there, while Account saves user and password itself.
+    /// table; RemeberMe saves its value there, while Account saves user and password itself. The
+    /// password is stored encrypted for the Windows user (Protect).
     /// </summary>
     class Settings
     {
@@ -23,7 +27,7 @@ namespace TalmeNex
         {
             ParamsTableAdapter adapter = new ParamsTableAdapter();
             user = (string)adapter.GetParamValue("user");
-            password = (string)adapter.GetParamValue("pass");
+            password = Unprotect((string)adapter.GetParamValue("pass"));
             rememberMe = Utils.Instance.GetBooleanParam("rememberMe");
             forceConnect = false;
             authenticated = false;
@@ -57,6 +61,27 @@ namespace TalmeNex
         {
             get { return password; }
             set { password = value; }
+        }
+
+        public static string Protect(string password)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// A stored value that is not an encrypted one, such as an empty one or one saved in plain
+        /// text before, is read as it is.
+        /// </summary>
+        private static string Unprotect(string stored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                return stored;
+            }
         }
 
         public bool RemeberMe

@@ -38,7 +38,7 @@ namespace TalmeNex
 					if (tag == null)
 						continue;
 
-					this.tags.Add(tag, tag);
+					this.tags[tag] = tag;
 				}
 			}
 			catch (Exception x)
@@ -79,10 +79,8 @@ namespace TalmeNex
 				
 				string currentAll = (string)adapter.GetParamValue("tags");
 
-				// The write is skipped when the tag already appears followed by a comma or starts
-				// the stored string. Example: "new" is skipped against "news,art". A null stored
-				// value throws here and the empty catch swallows it.
-				if (currentAll.Contains(tag + ",") || tag.Length > currentAll.Length || currentAll.Substring(0, tag.Length) == tag)
+				// The write is skipped when the trimmed tag is already one of the stored tags.
+				if (currentAll != null && Array.IndexOf(currentAll.Split(','), tag.Trim()) >= 0)
 					return;
 
 				adapter.UpdateParam(all, "tags");

@@ -27,15 +27,15 @@ namespace TalmeNex
             }
 
 
-            // Each key/value is appended raw with a trailing "&", so values are not URL-encoded
-            // and the address always ends in "?" or "&".
+            // Each key/value is appended with a trailing "&", the value URL-encoded, so the
+            // address always ends in "?" or "&".
             string POSTDATA = "?";
 
             if (querystring != null) 
             {
                 foreach (string key in querystring.Keys) 
                 {
-                    POSTDATA = POSTDATA + key + "=" + querystring.Get(key) + "&";
+                    POSTDATA = POSTDATA + key + "=" + System.Web.HttpUtility.UrlEncode(querystring.Get(key)) + "&";
                 }
             }
             Uri poststringaddress = new Uri(url + POSTDATA);
@@ -69,37 +69,38 @@ namespace TalmeNex
             string strPostHeader = sb.ToString();
             byte[] postHeaderBytes = Encoding.UTF8.GetBytes(strPostHeader);
 
-            byte[] boundaryBytes = Encoding.ASCII.GetBytes("\r\n--" + boundary + "\r\n");
+            byte[] boundaryBytes = Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
 
             // use a filestream to open the file
-            FileStream fileStream = new FileStream(uploadfile, FileMode.Open, FileAccess.Read);
+            using (FileStream fileStream = new FileStream(uploadfile, FileMode.Open, FileAccess.Read))
+            {
+                // ContentLength must equal header plus file plus closing boundary exactly, or the
+                // request stream rejects the write count.
+                long length = postHeaderBytes.Length + fileStream.Length + boundaryBytes.Length;
+                httpWebRequest2.ContentLength = length;
 
-            // ContentLength must equal header plus file plus closing boundary exactly, or the
-            // request stream rejects the write count.
-            long length = postHeaderBytes.Length + fileStream.Length + boundaryBytes.Length;
-            httpWebRequest2.ContentLength = length;
+                using (Stream requestStream = httpWebRequest2.GetRequestStream())
+                {
+                    requestStream.Write(postHeaderBytes, 0, postHeaderBytes.Length);
 
-            Stream requestStream = httpWebRequest2.GetRequestStream();
+                    // Buffer is at most 4096 bytes. An empty file gives a zero-length buffer, the
+                    // read loop ends at once and only header and boundary are sent.
+                    byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
+                    int bytesRead = 0;
 
+                    while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) != 0)
+                        requestStream.Write(buffer, 0, bytesRead);
 
-            requestStream.Write(postHeaderBytes, 0, postHeaderBytes.Length);
+                    // The closing delimiter ends in "--", and its size is already counted in the
+                    // length above.
+                    requestStream.Write(boundaryBytes, 0, boundaryBytes.Length);
+                }
+            }
 
-            // Buffer is at most 4096 bytes. An empty file gives a zero-length buffer, the read
-            // loop ends at once and only header and boundary are sent.
-            byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
-            int bytesRead = 0;
-
-            while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) != 0)
-                requestStream.Write(buffer, 0, bytesRead);
-
-            // The closing delimiter here carries no trailing "--", and its size is already counted
-            // in the length above.
-            requestStream.Write(boundaryBytes, 0, boundaryBytes.Length);
-
-            WebResponse webResponse2 = httpWebRequest2.GetResponse();
-            Stream stream2 = webResponse2.GetResponseStream();
-            StreamReader postreqreader = new StreamReader(stream2);
-            return postreqreader.ReadToEnd();
+            using (WebResponse webResponse2 = httpWebRequest2.GetResponse())
+            using (Stream stream2 = webResponse2.GetResponseStream())
+            using (StreamReader postreqreader = new StreamReader(stream2))
+                return postreqreader.ReadToEnd();
 
         }
     }

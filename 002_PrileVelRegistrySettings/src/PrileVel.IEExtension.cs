@@ -112,6 +112,7 @@ namespace PrileVel.RegistrySettings
 					ourKey.SetValue("ClsidExtension", this.ComCLSID);
 					break;
 			}
+			ourKey.Close();
 		}
 
 		public void CreateRegistryEntry_Button()
@@ -147,6 +148,7 @@ namespace PrileVel.RegistrySettings
 			// CLSID is written after the switch because the explorerbar case replaces the default
 			// executable-extension CLSID with the bands CLSID.
 			ourKey.SetValue("CLSID", clsid);
+			ourKey.Close();
 		}
 
 		#endregion
@@ -238,6 +240,8 @@ namespace PrileVel.RegistrySettings
 			// hack to clear IE Catagories cache...
 			// see article http://support.microsoft.com/default.aspx?scid=kb;en-us;Q257384
 
+			// RegistryPath points at each cache key in turn and is put back at the end.
+			string path = RegistryPath;
 			RegistryPath = ComponetCat1Cache;
 
 			RegistryKey ourReg = BaseRegistryKey;
@@ -252,6 +256,8 @@ namespace PrileVel.RegistrySettings
 
 			if (ourKey != null)
 				ourReg.DeleteSubKeyTree(RegistryPath);
+
+			RegistryPath = path;
 		}
 
 		#region Get/Delete Extension Detail methods

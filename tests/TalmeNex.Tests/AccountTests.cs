@@ -48,6 +48,17 @@ namespace TalmeNex.Tests
                 program.Post("/stand-in/control", "maintenance=0");
             }
 
+            string domain = Main.MainDomain;
+            Main.MainDomain = "http://127.0.0.1:1";
+            try
+            {
+                Assert.Equal("Failed to connect to server!", SignIn(account, "alice", "secret"));
+            }
+            finally
+            {
+                Main.MainDomain = domain;
+            }
+
             Assert.Equal("Signed in Successfully ", SignIn(account, "alice", "secret"));
             Assert.True(Settings.Instance.Authenticated);
             Assert.Equal("Signout", ProgramFixture.Field<Button>(account, "signInButton").Text);
@@ -63,8 +74,10 @@ namespace TalmeNex.Tests
             Assert.Equal("Signed in Successfully ", SignIn(account, "bob", "pw1"));
 
             Assert.Equal("bob", ProgramFixture.Param("user"));
-            Assert.Equal("pw1", ProgramFixture.Param("pass"));
+            Assert.NotEqual("pw1", ProgramFixture.Param("pass"));
             Assert.Equal("true", ProgramFixture.Param("rememberMe"));
+            ProgramFixture.Reset(typeof(Settings));
+            Assert.Equal("pw1", Settings.Instance.Password);
             Assert.Equal("bob", ProgramFixture.Field<TextBox>(TalmeNex.Main.signature, "previewTextBox").Text.Split(' ').Last().Trim());
 
             program.Ui(() =>
@@ -193,7 +206,7 @@ namespace TalmeNex.Tests
                 Assert.Equal(new[] { "Missing password" }, program.WithMessageBoxes(() => next.PerformClick()));
                 Assert.Empty(program.Ui(() => wizard.Controls.OfType<CreateAccount2>().ToList()));
 
-                program.Ui(() => ProgramFixture.Field<TextBox>(page1, "passwordTextBox").Text = "pw4");
+                program.Ui(() => ProgramFixture.Field<TextBox>(page1, "passwordTextBox").Text = "pw 4&");
                 program.Ui(() => next.PerformClick());
                 CreateAccount2 page2 = program.Ui(() => wizard.Controls.OfType<CreateAccount2>().Single());
                 Assert.True(program.Ui(() => page2.Visible));
@@ -209,6 +222,7 @@ namespace TalmeNex.Tests
 
                 program.Ui(() => ProgramFixture.Field<CheckBox>(page2, "autoSignInCheckBox").Checked = true);
                 Assert.Equal("erin", ProgramFixture.Field<TextBox>(Main.accountForm, "userNameTextBox").Text);
+                Assert.Equal("pw 4&", ProgramFixture.Field<TextBox>(Main.accountForm, "passwordTextBox").Text);
                 Assert.True(Settings.Instance.RemeberMe);
 
                 program.Ui(() => ProgramFixture.Field<Button>(page2, "backButton").PerformClick());

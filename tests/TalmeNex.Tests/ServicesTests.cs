@@ -41,6 +41,9 @@ namespace TalmeNex.Tests
 
             Assert.Single(entries);
             Assert.Equal("ellarel", new InternetExplorerExtender().GetValue("ButtonText", entries[0]));
+            InternetExplorerExtender extender = new InternetExplorerExtender();
+            extender.DeleteIECache();
+            Assert.Contains(entries[0], extender.SubKeyNames());
 
             AddOns.Instance.RemoveEllarelIEButton();
             Assert.Empty(ButtonEntries());

@@ -70,6 +70,7 @@ namespace TalmeNex.Managers
 						path.AddRectangle(new Rectangle(x, y, 1, 1));
 				}
 			region = new Region(path);
+			path.Dispose();
 		}
 
 

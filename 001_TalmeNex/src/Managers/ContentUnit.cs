@@ -456,6 +456,10 @@ namespace TalmeNex.Managers
                 }
             }
 
+            // With no label words the pattern matches nothing.
+            if (matchString == null)
+                matchString = "(?!)";
+
             // Each word is followed by a pipe, so the last one is trimmed to avoid an empty
             // alternative that would match every string.
             if (matchString[matchString.Length - 1] == '|')
@@ -658,7 +662,7 @@ namespace TalmeNex.Managers
                 {
                     if (backTrack == true && hasError == false)
                     {
-                        inputsTypes.Add((element as IHTMLInputElement).name, backTrackType);
+                        inputsTypes[(element as IHTMLInputElement).name] = backTrackType;
                         return backTrackType;
                     }
                 }
@@ -867,7 +871,7 @@ namespace TalmeNex.Managers
                     }
                     else
                     {
-                        TalmeNex.DataObjects.ContentControlData.Instance.UpdateContent(id, Title, Body, Tags);
+                        TalmeNex.DataObjects.ContentControlData.Instance.UpdateContent(id, Title, realContent, Tags);
                     }
                 }
 
@@ -988,7 +992,8 @@ namespace TalmeNex.Managers
                     // after the title and the body.
                     inp = (IHTMLInputElement)inputItem.InputElement;
                     Name = inp.value;
-                    formDir = inp.form.dir;
+                    if (inp.form != null)
+                        formDir = inp.form.dir;
                 }
 
                 inputs.TryGetValue(InputType.Title, out inputItem);

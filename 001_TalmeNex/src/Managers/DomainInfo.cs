@@ -66,14 +66,14 @@ namespace TalmeNex.Managers
 
         /// <summary>
         /// Adds a name to the cache and, if the domain's table has no row for it yet, to the
-        /// database. A null name is ignored, and so is a name already cached. Any database error is
-        /// swallowed, and the name is then not cached.
+        /// database. A null name, or one given before Domain is set, is ignored, and so is a name
+        /// already cached. Any database error is swallowed, and the name is then not cached.
         /// </summary>
         public void AddBodyElementName(string elementName)
         {
             try
             {
-                if (elementName == null || domain == null)
+                if (elementName == null || domain == null || domain == "null")
                     return;
 
                 // The cache is checked first so a known name never reaches the database.
@@ -115,7 +115,7 @@ namespace TalmeNex.Managers
         {
             try
             {
-                if (domain == null)
+                if (domain == null || domain == "null")
                     return;
 
                 var adapter = new TalmeNex.DataSetSqlLiteTableAdapters.ElementsInfoTableAdapter();
@@ -150,6 +150,7 @@ namespace TalmeNex.Managers
             scriptsIncluded = false;
             tags = null;
             saveTags = false;
+            noWarningOnPublish = false;
             saveNoWarningOnPublish = false;
             toolBarStatus = ToolBarStatus.Unknown;
             // A fresh domain starts with a prompt count of 3.

@@ -195,12 +195,13 @@ namespace TalmeNex.Managers
         /// Constructor with starting element
         /// </summary>
         /// <param name="initElement">The current active element</param>
-        public FlowManager(IHTMLElement initElement)
+        public FlowManager(IHTMLElement initElement) : this()
         {
-            // Only the unit and content type are set here. curInput stays null and the state stays
-            // NonInitilized.
+            // The state stays NonInitilized; the starting element becomes the current input.
             currentUnit = 0;
             currentContentType = ContentType.Comment;
+            curInput.SetAndInit(initElement);
+            curInput.el = initElement as IHTMLElement2;
         }
 
         #endregion
@@ -326,13 +327,12 @@ namespace TalmeNex.Managers
                 //so we rely now to Document Complete event to be enabled.
                 if (context.domain.Initilized == false)
                 {
-                    // The state checks below are plain ifs, not else-ifs, so a state set here is
-                    // handled again in this same call. Here that means the ManualInitTry block
-                    // runs at once, so docCompleteTries becomes 1 and the document complete event
-                    // is requested twice in one pass.
+                    // The state checks below are plain ifs, not else-ifs, so this returns at once
+                    // and the ManualInitTry block runs on the next call.
                     currentState = FlowState.ManualInitTry;
                     //Start a document complete event here using the platform
                     Utils.Instance.Switcher.DocCompleteOnCurrentIE();
+                    return;
                 }
                 else
                     currentState = FlowState.PrepareFirstForm;

@@ -123,7 +123,7 @@ namespace TalmeNex.Managers
             Uri initUri = new Uri(initialUrl);
             if (domain ==  null || !initialUrl.Contains(domain))
             {
-                domain = initUri.Host;
+                domain = initialUrl.Substring(initialUrl.IndexOf(initUri.Host, StringComparison.OrdinalIgnoreCase), initUri.Host.Length);
             }
 
             // Cuts after the last occurrence of the domain, so "/a/b?id=7" yields keys "a", "b",

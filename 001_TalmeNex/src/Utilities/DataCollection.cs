@@ -140,7 +140,7 @@ namespace TalmeNex.Utilities
             try
             {
                 string url = Main.MainDomain + "/managment/collector.php";
-                string param = "action=UpdateStatistics&paramName=" + paramName;
+                string param = "action=UpdateStatistics&paramName=" + System.Web.HttpUtility.UrlEncode(paramName);
 
                 Utils.Instance.HttpPost(url, param);
             }
@@ -159,7 +159,7 @@ namespace TalmeNex.Utilities
                 }
 
                 string url = Main.MainDomain + "/managment/collector.php";
-                string param = "action=UpdateUserStatistics&paramName=" + paramName + "&user=" + Settings.Instance.User;
+                string param = "action=UpdateUserStatistics&paramName=" + System.Web.HttpUtility.UrlEncode(paramName) + "&user=" + System.Web.HttpUtility.UrlEncode(Settings.Instance.User);
 
                 Utils.Instance.HttpPost(url, param);
             }

@@ -128,9 +128,12 @@ namespace TalmeNex.Utilities
             {
                 // Clearing the in-process mark lets the same text be fetched again if it is
                 // re-added.
-                if (messagesInProcess.Contains(item))
+                lock (messagesInProcess)
                 {
-                    messagesInProcess.Remove(item);
+                    if (messagesInProcess.Contains(item))
+                    {
+                        messagesInProcess.Remove(item);
+                    }
                 }
                 unitsToUpdate.Remove(item);
             }
