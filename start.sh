@@ -6,8 +6,8 @@
 # LD_PRELOAD. Arguments go to the program (for example "/u=setup.msi").
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build 001_TalmeNex/TalmeNex.csproj -nologo -v q
-bin="$PWD/001_TalmeNex/bin/Debug/net48"
+dotnet build TalmeNex/TalmeNex.csproj -nologo -v q
+bin="$PWD/TalmeNex/bin/Debug/net48"
 port=8765
 sed -i "s|key=\"MainDomain\" value=\"[^\"]*\"|key=\"MainDomain\" value=\"http://127.0.0.1:$port\"|" "$bin/TalmeNex.exe.config"
 pids=()
