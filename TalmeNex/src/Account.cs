@@ -82,7 +82,7 @@ namespace TalmeNex
                 signInButton.Enabled = true;
             }
 
-            using (CreateAccoutForm myForm = new CreateAccoutForm())
+            using (CreateAccountForm myForm = new CreateAccountForm())
                 myForm.ShowDialog();
         }
 
@@ -136,8 +136,8 @@ namespace TalmeNex
                     "action=checkUser&user=" + System.Web.HttpUtility.UrlEncode(Settings.Instance.User) +
                     "&password=" + System.Web.HttpUtility.UrlEncode(Settings.Instance.Password));
 
-                ReponseParser.Instance.Response = answer;
-                String result = ReponseParser.Instance.GetResponse("validatationResult");
+                ResponseParser.Instance.Response = answer;
+                String result = ResponseParser.Instance.GetResponse("validatationResult");
                 if (result == null)
                 {
                     statusLable.Text = LocalsCache.Instance.GetLocalString("ConnectionError");

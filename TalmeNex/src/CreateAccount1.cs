@@ -19,13 +19,13 @@ namespace TalmeNex
             string answer = Utils.Instance.HttpPost(Main.MainDomain + "/managment/collector.php",
                 "action=CreateGuestAccount");
 
-            ReponseParser.Instance.Response = answer;
-            string result = ReponseParser.Instance.GetResponse("validatationResult");
+            ResponseParser.Instance.Response = answer;
+            string result = ResponseParser.Instance.GetResponse("validatationResult");
             if (result == null || result.Trim() != "OK")
                 return;
 
-            string user = ReponseParser.Instance.GetResponse("user");
-            string pass = ReponseParser.Instance.GetResponse("pass");
+            string user = ResponseParser.Instance.GetResponse("user");
+            string pass = ResponseParser.Instance.GetResponse("pass");
 
             Main.accountForm.UpdateUserPass(user, pass);
             Main.accountForm.UpdateRememberMe(true);
@@ -36,9 +36,9 @@ namespace TalmeNex
         /// </summary>
         public void ShowValues()
         {
-            if (!(ParentForm is CreateAccoutForm))
+            if (!(ParentForm is CreateAccountForm))
                 return;
-            CreateAccoutForm form = ParentForm as CreateAccoutForm;
+            CreateAccountForm form = ParentForm as CreateAccountForm;
             userNameTextBox.Text = form.userName;
             passwordTextBox.Text = form.password;
             fullNameTextBox.Text = form.fullName;
@@ -71,10 +71,10 @@ namespace TalmeNex
                 return;
             }
 
-            if (!(ParentForm is CreateAccoutForm))
+            if (!(ParentForm is CreateAccountForm))
                 return;
 
-            CreateAccoutForm form = ParentForm as CreateAccoutForm;
+            CreateAccountForm form = ParentForm as CreateAccountForm;
             form.userName = userNameTextBox.Text;
             form.password = passwordTextBox.Text;
             form.fullName = fullNameTextBox.Text;

@@ -14,9 +14,9 @@ namespace TalmeNex
         }
         private void backButton_Click(object sender, EventArgs e)
         {
-            if (!(ParentForm is CreateAccoutForm))
+            if (!(ParentForm is CreateAccountForm))
                 return;
-            (ParentForm as CreateAccoutForm).GoBack();
+            (ParentForm as CreateAccountForm).GoBack();
         }
         private void cancleButton_Click(object sender, EventArgs e)
         {
@@ -69,12 +69,12 @@ namespace TalmeNex
                 return;
             }
             
-            if (!(ParentForm is CreateAccoutForm))
+            if (!(ParentForm is CreateAccountForm))
                 return;
 
-            string username = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccoutForm).userName); 
-            string password = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccoutForm).password); 
-            string fullname = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccoutForm).fullName); 
+            string username = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccountForm).userName); 
+            string password = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccountForm).password); 
+            string fullname = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccountForm).fullName); 
 
             string url = Main.MainDomain + "/managment/register.php"; 
             object postDataBytes;
@@ -82,17 +82,17 @@ namespace TalmeNex
             string delimitor;
             string createUserCommand; 
             string acceptNews = "No";
-            if ((ParentForm as CreateAccoutForm).acceptNews)
+            if ((ParentForm as CreateAccountForm).acceptNews)
             {
                 acceptNews = "Yes";
             }
             string acceptMsg = "No";
-            if ((ParentForm as CreateAccoutForm).acceptMsg)
+            if ((ParentForm as CreateAccountForm).acceptMsg)
             {
                 acceptMsg = "Yes";
             }
             string publicName = "No";
-            if ((ParentForm as CreateAccoutForm).publicName)
+            if ((ParentForm as CreateAccountForm).publicName)
             {
                 publicName = "Yes";
             }
@@ -133,7 +133,7 @@ namespace TalmeNex
 
             if (result.Trim() == @"User Created")
             {
-                (ParentForm as CreateAccoutForm).GoNext();
+                (ParentForm as CreateAccountForm).GoNext();
             }
         }
 
@@ -155,11 +155,11 @@ namespace TalmeNex
         {
             try
             {
-                if (!(ParentForm is CreateAccoutForm))
+                if (!(ParentForm is CreateAccountForm))
                     return;
 
-                string username = (ParentForm as CreateAccoutForm).userName; 
-                string password = (ParentForm as CreateAccoutForm).password; 
+                string username = (ParentForm as CreateAccountForm).userName; 
+                string password = (ParentForm as CreateAccountForm).password; 
 
                 Main.accountForm.UpdateUserPass(username, password);
 
@@ -172,17 +172,17 @@ namespace TalmeNex
 
         private void sendNewCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            if (!(ParentForm is CreateAccoutForm))
+            if (!(ParentForm is CreateAccountForm))
                 return;
 
-            (ParentForm as CreateAccoutForm).acceptNews = sendNewCheckBox.Checked;  
+            (ParentForm as CreateAccountForm).acceptNews = sendNewCheckBox.Checked;  
         }
 
         private void acceptMsgCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            if (!(ParentForm is CreateAccoutForm))
+            if (!(ParentForm is CreateAccountForm))
                 return;
-            (ParentForm as CreateAccoutForm).acceptMsg = acceptMsgCheckBox.Checked; 
+            (ParentForm as CreateAccountForm).acceptMsg = acceptMsgCheckBox.Checked; 
         }
 
 

@@ -196,7 +196,7 @@ namespace TalmeNex.Tests
         [Fact]
         public void SignUpWizardChecksEachPageAndMovesBetweenThem()
         {
-            CreateAccoutForm wizard = program.Ui(() => { var f = new CreateAccoutForm(); f.Show(); return f; });
+            CreateAccountForm wizard = program.Ui(() => { var f = new CreateAccountForm(); f.Show(); return f; });
             try
             {
                 CreateAccount1 page1 = program.Ui(() => wizard.Controls.OfType<CreateAccount1>().Single());

@@ -39,9 +39,9 @@ namespace TalmeNex.Managers
                     Utils.Instance.UpdateBooleanParam("updateDone", false);
                 }
 
-                ReponseParser.Instance.Response = Utils.Instance.HttpPost(Main.MainDomain + "/managment/collector.php", "action=GetLatestVersion");
-                string version = ReponseParser.Instance.GetResponse("version");
-                string url = ReponseParser.Instance.GetResponse("url");
+                ResponseParser.Instance.Response = Utils.Instance.HttpPost(Main.MainDomain + "/managment/collector.php", "action=GetLatestVersion");
+                string version = ResponseParser.Instance.GetResponse("version");
+                string url = ResponseParser.Instance.GetResponse("url");
                 if (version == null || url == null ||
                     new Version(version.Trim()) <= Assembly.GetExecutingAssembly().GetName().Version)
                 {

@@ -7,7 +7,7 @@ namespace TalmeNex
     /// The sign-up wizard: page 1 (CreateAccount1) then page 2 (CreateAccount2) in one window.
     /// The pages keep what they collect in the public fields.
     /// </summary>
-    public partial class CreateAccoutForm : Form
+    public partial class CreateAccountForm : Form
     {
         public string userName;
         public string password;
@@ -19,7 +19,7 @@ namespace TalmeNex
         private CreateAccount2 page2;
         private int page;
 
-        public CreateAccoutForm()
+        public CreateAccountForm()
         {
             InitializeComponent();
             page = 1;

@@ -1,18 +1,18 @@
 using System.Xml;
 
 namespace TalmeNex {
-    class ReponseParser {
-        static ReponseParser instance;
+    class ResponseParser {
+        static ResponseParser instance;
 
         string currentResponse;
-        public ReponseParser() {
+        public ResponseParser() {
             xmlRes = new XmlDocument();
         }
 
-        public static ReponseParser Instance {
+        public static ResponseParser Instance {
             get {
                 if (instance == null) {
-                    instance = new ReponseParser();
+                    instance = new ResponseParser();
                 }
                 return instance;
             }

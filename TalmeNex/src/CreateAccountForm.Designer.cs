@@ -1,6 +1,6 @@
 namespace TalmeNex
 {
-    partial class CreateAccoutForm
+    partial class CreateAccountForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -25,7 +25,7 @@ namespace TalmeNex
             this.page1.Size = new System.Drawing.Size(464, 294);
             this.page1.TabIndex = 0;
             // 
-            // CreateAccoutForm
+            // CreateAccountForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -34,7 +34,7 @@ namespace TalmeNex
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "CreateAccoutForm";
+            this.Name = "CreateAccountForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Create ellarel account";
             this.ResumeLayout(false);
