@@ -63,8 +63,8 @@ namespace PrileVel.RegistrySettings
 		/// These cache keys sit under the same two category Guids used for Implemented Categories
 		/// in CreateNewExplorerBar.
 		/// </summary>
-		private const string ComponetCat1Cache = "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Discardable\\PostSetup\\Component Categories\\{00021493-0000-0000-C000-000000000046}\\Enum";
-		private const string ComponetCat2Cache = "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Discardable\\PostSetup\\Component Categories\\{00021494-0000-0000-C000-000000000046}\\Enum";
+		private const string ComponentCat1Cache = "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Discardable\\PostSetup\\Component Categories\\{00021493-0000-0000-C000-000000000046}\\Enum";
+		private const string ComponentCat2Cache = "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Discardable\\PostSetup\\Component Categories\\{00021494-0000-0000-C000-000000000046}\\Enum";
 
 
 		/// <summary>
@@ -242,7 +242,7 @@ namespace PrileVel.RegistrySettings
 
 			// RegistryPath points at each cache key in turn and is put back at the end.
 			string path = RegistryPath;
-			RegistryPath = ComponetCat1Cache;
+			RegistryPath = ComponentCat1Cache;
 
 			RegistryKey ourReg = BaseRegistryKey;
 			RegistryKey ourKey = ourReg.OpenSubKey(RegistryPath);
@@ -250,7 +250,7 @@ namespace PrileVel.RegistrySettings
 			if (ourKey != null)
 				ourReg.DeleteSubKeyTree(RegistryPath);
 
-			RegistryPath = ComponetCat2Cache;
+			RegistryPath = ComponentCat2Cache;
 
 			ourKey = ourReg.OpenSubKey(RegistryPath);
 

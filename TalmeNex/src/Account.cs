@@ -30,7 +30,7 @@ namespace TalmeNex
         {
             InitializeComponent();
 
-            rememberCheckBox.Checked = Settings.Instance.RemeberMe;
+            rememberCheckBox.Checked = Settings.Instance.RememberMe;
             if (rememberCheckBox.Checked)
             {
                 userNameTextBox.Text = Settings.Instance.User;
@@ -95,7 +95,7 @@ namespace TalmeNex
             userNameTextBox.Text = "";
             Settings.Instance.Password = "";
             passwordTextBox.Text = "";
-            Settings.Instance.RemeberMe = false;
+            Settings.Instance.RememberMe = false;
             rememberCheckBox.Checked = false;
             signInButton.Text = LocalsCache.Instance.GetLocalString("SignInLable");
             statusLable.Text = LocalsCache.Instance.GetLocalString("SignedOutLable");
@@ -111,7 +111,7 @@ namespace TalmeNex
 
         public void UpdateRememberMe(bool remember)
         {
-            Settings.Instance.RemeberMe = remember;
+            Settings.Instance.RememberMe = remember;
             rememberCheckBox.Checked = remember;
         }
 
@@ -147,7 +147,7 @@ namespace TalmeNex
                 if (result.Trim() != "OK")
                 {
                     statusLable.Text = LocalsCache.Instance.GetLocalString("WrongUserPassError");
-                    Settings.Instance.RemeberMe = false;
+                    Settings.Instance.RememberMe = false;
                     Settings.Instance.Authenticated = false;
 
                     return;
@@ -159,8 +159,8 @@ namespace TalmeNex
 
                 DataSetSqlLiteTableAdapters.ParamsTableAdapter ta =
                     new DataSetSqlLiteTableAdapters.ParamsTableAdapter();
-                Settings.Instance.RemeberMe = rememberCheckBox.Checked;
-                if (Settings.Instance.RemeberMe)
+                Settings.Instance.RememberMe = rememberCheckBox.Checked;
+                if (Settings.Instance.RememberMe)
                 {
                     ta.UpdateParam(userNameTextBox.Text, "user");
                     ta.UpdateParam(Settings.Protect(passwordTextBox.Text), "pass");
@@ -206,7 +206,7 @@ namespace TalmeNex
 
         private void rememberCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            Settings.Instance.RemeberMe = rememberCheckBox.Checked;
+            Settings.Instance.RememberMe = rememberCheckBox.Checked;
         }
         
         private void userNameTextBox_TextChanged(object sender, EventArgs e)

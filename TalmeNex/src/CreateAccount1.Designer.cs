@@ -25,7 +25,7 @@ namespace TalmeNex
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.nextButton = new System.Windows.Forms.Button();
-            this.cancleButton = new System.Windows.Forms.Button();
+            this.cancelButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // userNameLable
@@ -121,21 +121,21 @@ namespace TalmeNex
             this.nextButton.UseVisualStyleBackColor = true;
             this.nextButton.Click += new System.EventHandler(this.nextButton_Click);
             // 
-            // cancleButton
+            // cancelButton
             // 
-            this.cancleButton.Location = new System.Drawing.Point(365, 250);
-            this.cancleButton.Name = "cancleButton";
-            this.cancleButton.Size = new System.Drawing.Size(85, 21);
-            this.cancleButton.TabIndex = 10;
-            this.cancleButton.Text = "Cancel";
-            this.cancleButton.UseVisualStyleBackColor = true;
-            this.cancleButton.Click += new System.EventHandler(this.cancleButton_Click);
+            this.cancelButton.Location = new System.Drawing.Point(365, 250);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Size = new System.Drawing.Size(85, 21);
+            this.cancelButton.TabIndex = 10;
+            this.cancelButton.Text = "Cancel";
+            this.cancelButton.UseVisualStyleBackColor = true;
+            this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
             // 
             // CreateAccount1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.cancleButton);
+            this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.nextButton);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
@@ -162,6 +162,6 @@ namespace TalmeNex
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button nextButton;
-        private System.Windows.Forms.Button cancleButton;
+        private System.Windows.Forms.Button cancelButton;
     }
 }

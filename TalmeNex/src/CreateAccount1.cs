@@ -82,7 +82,7 @@ namespace TalmeNex
             form.GoNext();
         }
 
-        private void cancleButton_Click(object sender, EventArgs e)
+        private void cancelButton_Click(object sender, EventArgs e)
         {
             ParentForm.Close();
         }

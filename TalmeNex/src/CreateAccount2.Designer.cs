@@ -19,12 +19,12 @@ namespace TalmeNex
             this.emailTextBox = new System.Windows.Forms.TextBox();
             this.emailLable = new System.Windows.Forms.Label();
             this.emailWarningLable = new System.Windows.Forms.Label();
-            this.cancleButton = new System.Windows.Forms.Button();
+            this.cancelButton = new System.Windows.Forms.Button();
             this.signButton = new System.Windows.Forms.Button();
             this.backButton = new System.Windows.Forms.Button();
-            this.cpatchaLable = new System.Windows.Forms.Label();
+            this.captchaLable = new System.Windows.Forms.Label();
             this.captchaTextBox = new System.Windows.Forms.TextBox();
-            this.newCpatchaButton = new System.Windows.Forms.Button();
+            this.newCaptchaButton = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.sendNewCheckBox = new System.Windows.Forms.CheckBox();
@@ -61,15 +61,15 @@ namespace TalmeNex
             this.emailWarningLable.TabIndex = 2;
             this.emailWarningLable.Text = "A valid Email address is the only way to retrieve lost passwords";
             // 
-            // cancleButton
+            // cancelButton
             // 
-            this.cancleButton.Location = new System.Drawing.Point(365, 250);
-            this.cancleButton.Name = "cancleButton";
-            this.cancleButton.Size = new System.Drawing.Size(85, 21);
-            this.cancleButton.TabIndex = 13;
-            this.cancleButton.Text = "Cancel";
-            this.cancleButton.UseVisualStyleBackColor = true;
-            this.cancleButton.Click += new System.EventHandler(this.cancleButton_Click);
+            this.cancelButton.Location = new System.Drawing.Point(365, 250);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Size = new System.Drawing.Size(85, 21);
+            this.cancelButton.TabIndex = 13;
+            this.cancelButton.Text = "Cancel";
+            this.cancelButton.UseVisualStyleBackColor = true;
+            this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
             // 
             // signButton
             // 
@@ -91,14 +91,14 @@ namespace TalmeNex
             this.backButton.UseVisualStyleBackColor = true;
             this.backButton.Click += new System.EventHandler(this.backButton_Click);
             // 
-            // cpatchaLable
+            // captchaLable
             // 
-            this.cpatchaLable.AutoSize = true;
-            this.cpatchaLable.Location = new System.Drawing.Point(37, 193);
-            this.cpatchaLable.Name = "cpatchaLable";
-            this.cpatchaLable.Size = new System.Drawing.Size(80, 13);
-            this.cpatchaLable.TabIndex = 16;
-            this.cpatchaLable.Text = "Type in the text";
+            this.captchaLable.AutoSize = true;
+            this.captchaLable.Location = new System.Drawing.Point(37, 193);
+            this.captchaLable.Name = "captchaLable";
+            this.captchaLable.Size = new System.Drawing.Size(80, 13);
+            this.captchaLable.TabIndex = 16;
+            this.captchaLable.Text = "Type in the text";
             // 
             // captchaTextBox
             // 
@@ -107,15 +107,15 @@ namespace TalmeNex
             this.captchaTextBox.Size = new System.Drawing.Size(194, 20);
             this.captchaTextBox.TabIndex = 18;
             // 
-            // newCpatchaButton
+            // newCaptchaButton
             // 
-            this.newCpatchaButton.Location = new System.Drawing.Point(243, 150);
-            this.newCpatchaButton.Name = "newCpatchaButton";
-            this.newCpatchaButton.Size = new System.Drawing.Size(76, 23);
-            this.newCpatchaButton.TabIndex = 19;
-            this.newCpatchaButton.Text = "New image";
-            this.newCpatchaButton.UseVisualStyleBackColor = true;
-            this.newCpatchaButton.Click += new System.EventHandler(this.newCpatchaButton_Click);
+            this.newCaptchaButton.Location = new System.Drawing.Point(243, 150);
+            this.newCaptchaButton.Name = "newCaptchaButton";
+            this.newCaptchaButton.Size = new System.Drawing.Size(76, 23);
+            this.newCaptchaButton.TabIndex = 19;
+            this.newCaptchaButton.Text = "New image";
+            this.newCaptchaButton.UseVisualStyleBackColor = true;
+            this.newCaptchaButton.Click += new System.EventHandler(this.newCaptchaButton_Click);
             // 
             // label3
             // 
@@ -223,13 +223,13 @@ namespace TalmeNex
             this.Controls.Add(this.sendNewCheckBox);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.newCpatchaButton);
+            this.Controls.Add(this.newCaptchaButton);
             this.Controls.Add(this.captchaTextBox);
             this.Controls.Add(this.captchaWebBrowser);
-            this.Controls.Add(this.cpatchaLable);
+            this.Controls.Add(this.captchaLable);
             this.Controls.Add(this.backButton);
             this.Controls.Add(this.signButton);
-            this.Controls.Add(this.cancleButton);
+            this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.emailWarningLable);
             this.Controls.Add(this.emailLable);
             this.Controls.Add(this.emailTextBox);
@@ -243,13 +243,13 @@ namespace TalmeNex
         private System.Windows.Forms.TextBox emailTextBox;
         private System.Windows.Forms.Label emailLable;
         private System.Windows.Forms.Label emailWarningLable;
-        private System.Windows.Forms.Button cancleButton;
+        private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.Button signButton;
         private System.Windows.Forms.Button backButton;
-        private System.Windows.Forms.Label cpatchaLable;
+        private System.Windows.Forms.Label captchaLable;
         private System.Windows.Forms.WebBrowser captchaWebBrowser;
         private System.Windows.Forms.TextBox captchaTextBox;
-        private System.Windows.Forms.Button newCpatchaButton;
+        private System.Windows.Forms.Button newCaptchaButton;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.CheckBox sendNewCheckBox;

@@ -18,7 +18,7 @@ namespace TalmeNex
                 return;
             (ParentForm as CreateAccountForm).GoBack();
         }
-        private void cancleButton_Click(object sender, EventArgs e)
+        private void cancelButton_Click(object sender, EventArgs e)
         {
             ParentForm.Close();
         }
@@ -79,7 +79,7 @@ namespace TalmeNex
             string url = Main.MainDomain + "/managment/register.php"; 
             object postDataBytes;
             object headerInfo;
-            string delimitor;
+            string delimiter;
             string createUserCommand; 
             string acceptNews = "No";
             if ((ParentForm as CreateAccountForm).acceptNews)
@@ -97,17 +97,17 @@ namespace TalmeNex
                 publicName = "Yes";
             }
 
-            delimitor = "&";
-            createUserCommand = "user_name=" + username + delimitor
-                                + "user_pass=" + password + delimitor
-                                + "user_email=" + System.Web.HttpUtility.UrlEncode(emailTextBox.Text) + delimitor
-                                + "user_fisrt_name=" + fullname + delimitor
-                                + "securityCode=" + System.Web.HttpUtility.UrlEncode(captchaTextBox.Text) + delimitor
-                                + "action=" + "regsiter" + delimitor
-                                + "user_pass_repeat=" + password + delimitor
+            delimiter = "&";
+            createUserCommand = "user_name=" + username + delimiter
+                                + "user_pass=" + password + delimiter
+                                + "user_email=" + System.Web.HttpUtility.UrlEncode(emailTextBox.Text) + delimiter
+                                + "user_fisrt_name=" + fullname + delimiter
+                                + "securityCode=" + System.Web.HttpUtility.UrlEncode(captchaTextBox.Text) + delimiter
+                                + "action=" + "regsiter" + delimiter
+                                + "user_pass_repeat=" + password + delimiter
 
-                                + "acceptNews=" + acceptNews + delimitor
-                                + "publicName=" + publicName + delimitor
+                                + "acceptNews=" + acceptNews + delimiter
+                                + "publicName=" + publicName + delimiter
                                 + "acceptMsg=" + acceptMsg;
 
             headerInfo = "Content-Type: application/x-www-form-urlencoded\r\n";
@@ -137,7 +137,7 @@ namespace TalmeNex
             }
         }
 
-        private void newCpatchaButton_Click(object sender, EventArgs e)
+        private void newCaptchaButton_Click(object sender, EventArgs e)
         {
             string url = Main.MainDomain + "/managment/register.php";
             object postDataBytes;

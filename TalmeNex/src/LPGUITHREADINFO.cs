@@ -16,7 +16,7 @@ namespace TalmeNex
         public IntPtr hwndCapture;
         public IntPtr hwndMenuOwner;
         public IntPtr hwndMoveSize;
-        public IntPtr hwndCapred;
+        public IntPtr hwndCaret;
         public mshtml.tagRECT rcCaret;
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace TalmeNex
         public const int SC_CLOSE = 0xF060;
         public const int WM_SYSCOMMAND = 0x0112;
         public delegate void NotifyCallBack(string note);
-        public static string loggedNoticication = "Your content has been published";
+        public static string loggedNotification = "Your content has been published";
         public static string MainDomain = "http://www.blog-publisher.example";
 
         public static string AppExe = "talmeNex";
@@ -42,7 +42,7 @@ namespace TalmeNex
         private static DispatcherClassOnExit dpExit;
         private string domain;        
         private string lastURL;           
-        private static bool eventsOveride;
+        private static bool eventsOverride;
         public IntPtr WinHandle;                
         public static Hooks systemHooks;
         private bool quit;
@@ -119,7 +119,7 @@ namespace TalmeNex
                 // before the check at the end of the constructor.
                 CheckAccountCreation();
                 // This may set forceConnect, which InitSignIn reads further down.
-                CheckForUpadteRecovery();
+                CheckForUpdateRecovery();
 
                 MessageChannel.Instance.Update(0);
                 this.ShowInTaskbar = false;
@@ -144,7 +144,7 @@ namespace TalmeNex
 
                 systemHooks = new Hooks();
                 dpEnter = new DispatcherClassOnEnter(null);
-                eventsOveride = false;
+                eventsOverride = false;
                 Utils.Instance.DummyFunction();                
                 DataSetSqlLiteTableAdapters.ParamsTableAdapter tAdapterParams = new DataSetSqlLiteTableAdapters.ParamsTableAdapter();                                
                 string showWarning = (string)tAdapterParams.GetParamValue("showWarning");
@@ -378,7 +378,7 @@ namespace TalmeNex
             recover the setting.
          */
 
-        public void CheckForUpadteRecovery()
+        public void CheckForUpdateRecovery()
         {            
             bool recovery = Utils.Instance.GetBooleanParam("updateDone");
 
@@ -415,9 +415,9 @@ namespace TalmeNex
         {
             try
             {
-                // Only a notification whose text equals loggedNoticication opens the editor.
+                // Only a notification whose text equals loggedNotification opens the editor.
                 // Changing either string changes this behaviour.
-                if (taskbarNotifier.ContentText == loggedNoticication)
+                if (taskbarNotifier.ContentText == loggedNotification)
                 {
                     DataSetSqlLiteTableAdapters.ContentElementsTableAdapter tAdapterElements = new DataSetSqlLiteTableAdapters.ContentElementsTableAdapter();                                        
                     // With no content rows, Rows[0] throws and the catch ignores the click.
@@ -644,7 +644,7 @@ namespace TalmeNex
 
         private void logButton_Click(object sender, EventArgs e)
         {
-            EllarelLogger.Instance.loogingActive = true;   
+            EllarelLogger.Instance.loggingActive = true;   
         }
 
         private void clearButton_Click(object sender, EventArgs e)
@@ -776,7 +776,7 @@ namespace TalmeNex
 
         private void onToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            EllarelLogger.Instance.loogingActive = true; 
+            EllarelLogger.Instance.loggingActive = true; 
         }
 
         private void loggingToolStripMenuItem_Click(object sender, EventArgs e)
@@ -786,7 +786,7 @@ namespace TalmeNex
 
         private void offToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            EllarelLogger.Instance.loogingActive = false; 
+            EllarelLogger.Instance.loggingActive = false; 
         }
 
         /// <summary>
@@ -866,7 +866,7 @@ namespace TalmeNex
 
         private void onToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            EllarelLogger.Instance.loogingActive = true;
+            EllarelLogger.Instance.loggingActive = true;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace TalmeNex
 {
     /// <summary>
     /// The account state of this run. User, password and "remember me" start from the params
-    /// table; RemeberMe saves its value there, while Account saves user and password itself. The
+    /// table; RememberMe saves its value there, while Account saves user and password itself. The
     /// password is stored encrypted for the Windows user (Protect).
     /// </summary>
     class Settings
@@ -84,7 +84,7 @@ namespace TalmeNex
             }
         }
 
-        public bool RemeberMe
+        public bool RememberMe
         {
             get { return rememberMe; }
             set

@@ -45,11 +45,11 @@ namespace TalmeNex
             string boundary = "----------" + DateTime.Now.Ticks.ToString("x");
 
 
-            HttpWebRequest httpWebRequest2 = (HttpWebRequest)WebRequest.Create(poststringaddress);
+            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(poststringaddress);
 
-            httpWebRequest2.CookieContainer = cookies;
-            httpWebRequest2.ContentType = "multipart/form-data; boundary=" + boundary;
-            httpWebRequest2.Method = "POST";
+            httpWebRequest.CookieContainer = cookies;
+            httpWebRequest.ContentType = "multipart/form-data; boundary=" + boundary;
+            httpWebRequest.Method = "POST";
 
             StringBuilder sb = new StringBuilder();
             sb.Append("--");
@@ -77,9 +77,9 @@ namespace TalmeNex
                 // ContentLength must equal header plus file plus closing boundary exactly, or the
                 // request stream rejects the write count.
                 long length = postHeaderBytes.Length + fileStream.Length + boundaryBytes.Length;
-                httpWebRequest2.ContentLength = length;
+                httpWebRequest.ContentLength = length;
 
-                using (Stream requestStream = httpWebRequest2.GetRequestStream())
+                using (Stream requestStream = httpWebRequest.GetRequestStream())
                 {
                     requestStream.Write(postHeaderBytes, 0, postHeaderBytes.Length);
 
@@ -97,9 +97,9 @@ namespace TalmeNex
                 }
             }
 
-            using (WebResponse webResponse2 = httpWebRequest2.GetResponse())
-            using (Stream stream2 = webResponse2.GetResponseStream())
-            using (StreamReader postreqreader = new StreamReader(stream2))
+            using (WebResponse webResponse = httpWebRequest.GetResponse())
+            using (Stream stream = webResponse.GetResponseStream())
+            using (StreamReader postreqreader = new StreamReader(stream))
                 return postreqreader.ReadToEnd();
 
         }

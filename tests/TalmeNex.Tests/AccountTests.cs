@@ -136,7 +136,7 @@ namespace TalmeNex.Tests
                 StartWithStoredLogin("gina", "pw5", "false", () =>
                 {
                     Main.accountForm.UpdateUserPass("gina", "pw5");
-                    program.Main.CheckForUpadteRecovery();
+                    program.Main.CheckForUpdateRecovery();
                     program.Main.InitSignIn();
                 });
                 Assert.True(Settings.Instance.Authenticated);
@@ -223,7 +223,7 @@ namespace TalmeNex.Tests
                 program.Ui(() => ProgramFixture.Field<CheckBox>(page2, "autoSignInCheckBox").Checked = true);
                 Assert.Equal("erin", ProgramFixture.Field<TextBox>(Main.accountForm, "userNameTextBox").Text);
                 Assert.Equal("pw 4&", ProgramFixture.Field<TextBox>(Main.accountForm, "passwordTextBox").Text);
-                Assert.True(Settings.Instance.RemeberMe);
+                Assert.True(Settings.Instance.RememberMe);
 
                 program.Ui(() => ProgramFixture.Field<Button>(page2, "backButton").PerformClick());
                 Assert.True(program.Ui(() => page1.Visible));

@@ -63,7 +63,7 @@ namespace TalmeNex.Tests
                 Assert.Equal("true", ProgramFixture.Param("updateDone"));
 
                 program.Post("/stand-in/control", "version=1.0.0.0");
-                program.Main.CheckForUpadteRecovery();
+                program.Main.CheckForUpdateRecovery();
                 UpdatesManager.Instance.CheckForUpdates(true);
                 Assert.True(Settings.Instance.forceConnect);
                 Assert.Equal("false", ProgramFixture.Param("updateDone"));

@@ -77,10 +77,10 @@ namespace TalmeNex.DataObjects
                     break;
                 case ("PublishStatus"):
                     if (DomainControlData.SitesAdapter == null) return;
-                    decimal pX = GetStatusFromString(value);
+                    decimal statusIndex = GetStatusFromString(value);
                     // An unknown status is kept in memory but not stored.
-                    if (pX == -1) return;
-                    DomainControlData.SitesAdapter.UpdateToolBarStatus(pX , domain);
+                    if (statusIndex == -1) return;
+                    DomainControlData.SitesAdapter.UpdateToolBarStatus(statusIndex , domain);
                     break;
             }
         }

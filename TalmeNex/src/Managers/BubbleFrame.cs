@@ -20,7 +20,7 @@ namespace TalmeNex.Managers
 		private LocationType type;
 		private Region region;
 		private Bitmap backGround;
-		private System.Drawing.Point possitionOffset;
+		private System.Drawing.Point positionOffset;
 
 		public BubbleFrame(LocationType typeToSet)
 		{
@@ -28,25 +28,25 @@ namespace TalmeNex.Managers
 			if (typeToSet == LocationType.LEFT_UP)
 			{
 				backGround = Properties.Resources.bubble_bottom_right;
-				possitionOffset = new Point(-121, -196);
+				positionOffset = new Point(-121, -196);
 			}
 
 			if (typeToSet == LocationType.LEFT_DOWN)
 			{
 				backGround = Properties.Resources.bubble_up_right;
-				possitionOffset = new Point(-121, -1);
+				positionOffset = new Point(-121, -1);
 			}
 
 			if (typeToSet == LocationType.RIGHT_DOWN)
 			{
 				backGround = Properties.Resources.bubble_up_left;
-				possitionOffset = new Point(-81, -2);
+				positionOffset = new Point(-81, -2);
 			}
 
 			if (typeToSet == LocationType.RIGHT_UP)
 			{
 				backGround = Properties.Resources.bubble_bottom_left;
-				possitionOffset = new Point(-81, -197);
+				positionOffset = new Point(-81, -197);
 			}
 
 			InitRegion();
@@ -126,7 +126,7 @@ namespace TalmeNex.Managers
 		{
 			get
 			{
-				return possitionOffset;
+				return positionOffset;
 			}
 		}
 	}

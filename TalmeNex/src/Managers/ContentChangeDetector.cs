@@ -95,11 +95,11 @@ namespace TalmeNex.Managers
             string relativeUrl = newUrl.Substring(domain.Length, newUrl.Length - (domain.Length));
             // '=' is a separator here, so parameter names and values are both tested against the
             // keys.
-            string[] keySpliter = relativeUrl.Split(new char[] { '/', '=', '&', '?' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] tokens = relativeUrl.Split(new char[] { '/', '=', '&', '?' }, StringSplitOptions.RemoveEmptyEntries);
 
             Regex r = new Regex("[0-9a-zA-Z]", RegexOptions.IgnoreCase);
 
-            foreach (string key in keySpliter)
+            foreach (string key in tokens)
             {
                 // One shared alphanumeric token is enough to treat the page as unchanged. The
                 // initial URL then moves to newUrl, which rebuilds the keys.
@@ -130,26 +130,26 @@ namespace TalmeNex.Managers
             // "7".
             string relativeUrl = initialUrl.Substring(initialUrl.LastIndexOf(domain) + domain.Length);
 
-            string[] keySpliter = relativeUrl.Split(new char[] { '/', '&', '?' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] tokens = relativeUrl.Split(new char[] { '/', '&', '?' }, StringSplitOptions.RemoveEmptyEntries);
 
             keys.Clear();
 
-            string varr;
+            string token;
             Regex r = new Regex("[0-9a-zA-Z]", RegexOptions.IgnoreCase);
-            foreach (string key in keySpliter)
+            foreach (string key in tokens)
             {
-                varr = key;
+                token = key;
                 if (key.Contains("="))
                 {
                     // Only the value after the last '=' is kept, so "id=7" gives "7".
-                    varr = key.Substring(key.LastIndexOf('=') + 1);
+                    token = key.Substring(key.LastIndexOf('=') + 1);
                 }
 
                 // Script names such as "index.php" are skipped, since they match across unrelated
                 // pages.
-                if (!varr.Contains(".php") && !varr.Contains(".asp") && r.IsMatch(varr))
+                if (!token.Contains(".php") && !token.Contains(".asp") && r.IsMatch(token))
                 {
-                    keys.Add(varr);
+                    keys.Add(token);
                 }
             }
         }

@@ -515,7 +515,7 @@ namespace TalmeNex.Managers
         /// example, "Your name: " matches at 5 and gives 6. Int32.MaxValue means no label or null
         /// text.
         /// </summary>
-        public int MaxCompetabilityToType(string toCheck, InputType typeToCheck)
+        public int MaxCompatibilityToType(string toCheck, InputType typeToCheck)
         {
             if (toCheck == null)
                 return Int32.MaxValue;
@@ -693,10 +693,10 @@ namespace TalmeNex.Managers
             arr[2] = InputType.Title;
             arr[3] = InputType.Url;
 
-            comp[0] = MaxCompetabilityToType(sDoc, InputType.Email);
-            comp[1] = MaxCompetabilityToType(sDoc, InputType.Name);
-            comp[2] = MaxCompetabilityToType(sDoc, InputType.Title);
-            comp[3] = MaxCompetabilityToType(sDoc, InputType.Url);
+            comp[0] = MaxCompatibilityToType(sDoc, InputType.Email);
+            comp[1] = MaxCompatibilityToType(sDoc, InputType.Name);
+            comp[2] = MaxCompatibilityToType(sDoc, InputType.Title);
+            comp[3] = MaxCompatibilityToType(sDoc, InputType.Url);
 
             // Sorts distances and types together; arr[0] becomes the type whose label ends closest
             // before the field. Anything further than 50 characters is treated as unlabeled.
@@ -1095,13 +1095,13 @@ namespace TalmeNex.Managers
         /// the needed type. Does nothing if the needed type is already logged or the existing field
         /// has no form.
         /// </summary>
-        private void GetMissingType(InputType exsitingElement, InputType neededElement)
+        private void GetMissingType(InputType existingElement, InputType neededElement)
         {
             if (inputs.ContainsKey(neededElement))
                 return; 
 
             InputUnit exItem = null;
-            inputs.TryGetValue(exsitingElement, out exItem);
+            inputs.TryGetValue(existingElement, out exItem);
 
             if (exItem == null)
                 return; 

@@ -9,7 +9,7 @@ using SHDocVw;
 
 namespace TalmeNex.Managers
 {
-#region FlowMannager Class
+#region FlowManager Class
     /// <summary>
     /// Process flow manager - Handle the decision flow of the whole process in the plugin.
     /// The flow is event based and the change to the next step depending mostly upon user action.
@@ -18,7 +18,7 @@ namespace TalmeNex.Managers
     {
         #region Public Types
 
-        public enum LogginStatus
+        public enum LoggingStatus
         {
             Logging, Offline
         }
@@ -52,7 +52,7 @@ namespace TalmeNex.Managers
         #endregion
 
         #region Private Members
-        LogginStatus loggingStatus;
+        LoggingStatus loggingStatus;
         int currentUnit;
         FlowState currentState;
         ContentType currentContentType;
@@ -68,7 +68,7 @@ namespace TalmeNex.Managers
             try
             {
                 curInput = new CurrentInputElement();
-                loggingStatus = LogginStatus.Logging;                
+                loggingStatus = LoggingStatus.Logging;                
                 // Context is still null here, so Reset skips hiding the display. Any exception
                 // during setup is swallowed.
                 Reset();
@@ -93,7 +93,7 @@ namespace TalmeNex.Managers
 
         #region Public Properties
 
-        public LogginStatus LogStatus
+        public LoggingStatus LogStatus
         {
             get { return loggingStatus; }
 
@@ -102,7 +102,7 @@ namespace TalmeNex.Managers
                 loggingStatus = value;
                 // Going offline needs the context to be set, because the current form is hidden
                 // right away.
-                if (value == LogginStatus.Offline)
+                if (value == LoggingStatus.Offline)
                 {
                     context.display.HideCurrentForm();                    
                 }

@@ -9,7 +9,7 @@ namespace TalmeNex.Managers
     /// <summary>
     /// Asks the server for the newest version and, when it is newer and allowed, downloads its
     /// installer and starts it. updateDone tells the next start that an update ran, so it signs
-    /// in again (Main.CheckForUpadteRecovery); it is cleared here once that start has read it.
+    /// in again (Main.CheckForUpdateRecovery); it is cleared here once that start has read it.
     /// </summary>
     class UpdatesManager
     {

@@ -47,7 +47,7 @@ namespace TalmeNex.Utilities
         /// <summary>
         /// Entries sent per batch by Update().
         /// </summary>
-        private const int UpdateQuantom = 2;
+        private const int UpdateQuantum = 2;
         private const int UpdateFrequency = 55;
 
         private DateTime lastUpdateTime;
@@ -79,7 +79,7 @@ namespace TalmeNex.Utilities
 
         public void Update()
         {
-            Update(UpdateQuantom);
+            Update(UpdateQuantum);
         }
         public void Update(int entriesNum)
         {

@@ -7,7 +7,7 @@ namespace TalmeNex.Utilities
     {
         private static EllarelLogger instance;
 
-        public bool loogingActive;
+        public bool loggingActive;
 
         public static EllarelLogger Instance
         {

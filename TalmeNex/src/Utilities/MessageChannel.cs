@@ -8,7 +8,7 @@ namespace TalmeNex.Utilities
 {
     /// <summary>
     /// Singleton queue of server message requests keyed by message text. Each Update call first
-    /// removes handled units, then starts at most UpdateQuantom ready units on pool threads, no
+    /// removes handled units, then starts at most UpdateQuantum ready units on pool threads, no
     /// more than once every UpdateFrequency seconds.
     /// </summary>
     class MessageChannel
@@ -16,7 +16,7 @@ namespace TalmeNex.Utilities
         /// <summary>
         /// With both values at 2, at most 2 requests are started per 2 seconds.
         /// </summary>
-        const int UpdateQuantom = 2;
+        const int UpdateQuantum = 2;
         const int UpdateFrequency = 2;
 
         private DateTime lastUpdateTime;
@@ -141,7 +141,7 @@ namespace TalmeNex.Utilities
 
         public void Update()
         {
-            Update(UpdateQuantom);
+            Update(UpdateQuantum);
         }
 
         public void Update(int entriesNum)
