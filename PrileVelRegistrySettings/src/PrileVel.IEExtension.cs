@@ -37,7 +37,7 @@ namespace PrileVel.RegistrySettings
 	{
 		private string _AppGuid = System.Guid.NewGuid().ToString();
 		private RegistryKey _baseRegistryKey = Registry.CurrentUser;
-		private string _RegistryPath = "Software\\Microsoft\\Internet Explorer\\Extensions\\";
+		private string _RegistryPath = IEEConstants.Extensions;
 
 		// for extension menu item creation/deletion
 		private string _MenuText = "New Menu Item";
@@ -166,7 +166,7 @@ namespace PrileVel.RegistrySettings
 			RegistryKey ourKey;
 			// Unlike the extension entries, this key goes under ClassesRoot and not
 			// BaseRegistryKey.
-			string ourPath = @"CLSID\" + AppGuid;
+			string ourPath = IEEConstants.ExplorerBarPath + AppGuid;
 
 			// Create new guid
 			ourKey = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(ourPath);
@@ -272,8 +272,7 @@ namespace PrileVel.RegistrySettings
 			{
 				RegistryKey key = this.BaseRegistryKey;
 				key = key.OpenSubKey(this.RegistryPath);
-				string[] names = key.GetSubKeyNames();
-				return names;
+				return key.GetSubKeyNames();
 			}
 			catch
 			{
@@ -292,8 +291,7 @@ namespace PrileVel.RegistrySettings
 				RegistryKey reg =this.BaseRegistryKey;
 				key = RegistryPath + "\\" + key;
 				RegistryKey sub = reg.OpenSubKey(key);
-				string[] names = sub.GetValueNames();
-				return names;
+				return sub.GetValueNames();
 			}
 			catch
 			{

@@ -240,7 +240,7 @@ namespace TalmeNex
             String post = "user=" + user + "&" + "pass=" + pass;
             String headers = "Content-Type: application/x-www-form-urlencoded\r\n";
             object bytes = System.Text.Encoding.ASCII.GetBytes(post);
-            Utils.Instance.IEOpenOnURL(url, bytes, headers as string);
+            Utils.Instance.IEOpenOnURL(url, bytes, headers);
         }
 
         private void forgotButton_Click(object sender, EventArgs e)
@@ -258,7 +258,7 @@ namespace TalmeNex
                 String post = "user=" + user;
                 String headers = "Content-Type: application/x-www-form-urlencoded\r\n";
                 object bytes = System.Text.Encoding.ASCII.GetBytes(post);
-                Utils.Instance.IEOpenOnURL(url, bytes, headers as string);
+                Utils.Instance.IEOpenOnURL(url, bytes, headers);
             }
             catch
             {

@@ -32,10 +32,7 @@ namespace TalmeNex
           + @"[a-zA-Z]{2,}))$";
             Regex reStrict = new Regex(patternStrict);
 
-            // Here is the use and result
-            bool isStrictMatch = reStrict.IsMatch(emailAddress);
-
-            return isStrictMatch;
+            return reStrict.IsMatch(emailAddress);
         }
         private bool ValidateFields(out string err)
         {
@@ -77,8 +74,8 @@ namespace TalmeNex
             string fullname = System.Web.HttpUtility.UrlEncode((ParentForm as CreateAccountForm).fullName); 
 
             string url = Main.MainDomain + "/managment/register.php"; 
-            object postDataBytes;
-            object headerInfo;
+            byte[] postDataBytes;
+            string headerInfo;
             string delimiter;
             string createUserCommand; 
             string acceptNews = "No";
@@ -112,7 +109,7 @@ namespace TalmeNex
 
             headerInfo = "Content-Type: application/x-www-form-urlencoded\r\n";
             postDataBytes = System.Text.Encoding.ASCII.GetBytes(createUserCommand);
-            captchaWebBrowser.Navigate(url, "", (byte[])postDataBytes, (string)headerInfo);
+            captchaWebBrowser.Navigate(url, "", postDataBytes, headerInfo);
 
             do
             {
@@ -140,15 +137,15 @@ namespace TalmeNex
         private void newCaptchaButton_Click(object sender, EventArgs e)
         {
             string url = Main.MainDomain + "/managment/register.php";
-            object postDataBytes;
-            object headerInfo;
+            byte[] postDataBytes;
+            string headerInfo;
             string createUserCommand; 
 
             headerInfo = "Content-Type: application/x-www-form-urlencoded\r\n";
-            createUserCommand = "action=" + "refreshCaptcha";   // create new catacha 
+            createUserCommand = "action=" + "refreshCaptcha";   // create new captcha 
 
             postDataBytes = System.Text.Encoding.ASCII.GetBytes(createUserCommand);
-            captchaWebBrowser.Navigate(url, "", (byte[])postDataBytes, (string)headerInfo);
+            captchaWebBrowser.Navigate(url, "", postDataBytes, headerInfo);
         }
 
         private void autoSignInCheckBox_CheckedChanged(object sender, EventArgs e)

@@ -203,11 +203,11 @@ namespace TalmeNex
             
             int index = 0;
 
-            ((ListViewItem)listView1.Items[index++]).Text = LocalsCache.Instance.GetLocalString("ContentManagementControlLable");
-            ((ListViewItem)listView1.Items[index++]).Text = LocalsCache.Instance.GetLocalString("DomainManagementControlLable");
-            ((ListViewItem)listView1.Items[index++]).Text = LocalsCache.Instance.GetLocalString("AccountSettingsControlLable");
-            ((ListViewItem)listView1.Items[index++]).Text = LocalsCache.Instance.GetLocalString("SignatureControlLable");
-            ((ListViewItem)listView1.Items[index++]).Text = LocalsCache.Instance.GetLocalString("AboutControlLable");
+            listView1.Items[index++].Text = LocalsCache.Instance.GetLocalString("ContentManagementControlLable");
+            listView1.Items[index++].Text = LocalsCache.Instance.GetLocalString("DomainManagementControlLable");
+            listView1.Items[index++].Text = LocalsCache.Instance.GetLocalString("AccountSettingsControlLable");
+            listView1.Items[index++].Text = LocalsCache.Instance.GetLocalString("SignatureControlLable");
+            listView1.Items[index++].Text = LocalsCache.Instance.GetLocalString("AboutControlLable");
         }
      
         /// <summary>
@@ -268,24 +268,18 @@ namespace TalmeNex
             domainGrid.Hide();
             mainSplitContainer.Panel2.Controls.Add(domainGrid);
             
-            Account accForm = new Account();
+            accountForm = new Account();
+            accountForm.Hide();
+            mainSplitContainer.Panel2.Controls.Add(accountForm);            
 
-            accountForm = accForm;            
-            accForm.Hide();
-            mainSplitContainer.Panel2.Controls.Add(accForm);            
+            signature = new Signature();
+            signature.Hide(); 
+            mainSplitContainer.Panel2.Controls.Add(signature);
 
-            Signature sign = new Signature();
-            sign.Hide(); 
-            mainSplitContainer.Panel2.Controls.Add(sign);
+            about = new About();
+            about.Hide();
 
-            signature = sign;
-
-            About abt = new About();
-            abt.Hide();
-            
-            about = abt;
-
-            mainSplitContainer.Panel2.Controls.Add(abt);
+            mainSplitContainer.Panel2.Controls.Add(about);
                                                      
         }
 

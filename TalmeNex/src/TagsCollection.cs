@@ -138,7 +138,7 @@ namespace TalmeNex
 					if (p.Value == null)
 						continue;
 
-					all += p.Value + ((char)',');
+					all += p.Value + ',';
 				}
 				
 				if (all == null)

@@ -85,7 +85,7 @@ namespace TalmeNex
 
                     // Buffer is at most 4096 bytes. An empty file gives a zero-length buffer, the
                     // read loop ends at once and only header and boundary are sent.
-                    byte[] buffer = new Byte[checked((uint)Math.Min(4096, (int)fileStream.Length))];
+                    byte[] buffer = new Byte[Math.Min(4096, (int)fileStream.Length)];
                     int bytesRead = 0;
 
                     while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) != 0)

@@ -60,7 +60,7 @@ namespace TalmeNex.DataObjects
             {
                 if (Main.publishStatusArr[i] == status)
                 {
-                    return (decimal)i;
+                    return i;
                 }
             }
             return -1;

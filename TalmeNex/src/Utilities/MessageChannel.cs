@@ -231,8 +231,7 @@ namespace TalmeNex.Utilities
             {        
                 string address = Main.MainDomain + "/managment/collector.php";
                 string postData = "action=GetMessage&hash=" + hash + "&paramName=" + paramName;
-                string result = TalmeNex.Utils.Instance.HttpPost(address, postData);
-                return result;
+                return TalmeNex.Utils.Instance.HttpPost(address, postData);
             }
             catch
             {
@@ -254,8 +253,7 @@ namespace TalmeNex.Utilities
                     return null;
                 string address = Main.MainDomain + "/managment/collector.php";
                 string postData = "action=GetUserMessage&hash=" + hash + "&paramName=" + paramName + "&user=" + Settings.Instance.User;
-                string result = TalmeNex.Utils.Instance.HttpPost(address, postData);
-                return result;
+                return TalmeNex.Utils.Instance.HttpPost(address, postData);
             }
             catch
             {
