@@ -251,9 +251,9 @@ namespace TalmeNex.Managers
 
                 if (els != null)
                 {
-                    IHTMLTextAreaElement br = els.item(null, 0) as IHTMLTextAreaElement;
-                    if (br != null)
-                        return br;
+                    IHTMLTextAreaElement textArea = els.item(null, 0) as IHTMLTextAreaElement;
+                    if (textArea != null)
+                        return textArea;
 
                     if (context.document.frames == null)
                         return null;
@@ -273,9 +273,9 @@ namespace TalmeNex.Managers
                                 continue;
 
                             IHTMLElementCollection el = doc2.getElementsByName(name);
-                            IHTMLTextAreaElement taea = el.item(null, 0) as IHTMLTextAreaElement;
-                            if (taea != null)
-                                return taea;
+                            IHTMLTextAreaElement frameTextArea = el.item(null, 0) as IHTMLTextAreaElement;
+                            if (frameTextArea != null)
+                                return frameTextArea;
                         }
                         catch
                         {
@@ -1014,12 +1014,12 @@ namespace TalmeNex.Managers
                 if (inputItem == null)
                     processing = false;
 
-                IHTMLTextAreaElement tae = null;
+                IHTMLTextAreaElement textArea = null;
                 if (inputItem != null)
                 {
                     try
                     {
-                        tae = (IHTMLTextAreaElement)inputItem.InputElement;
+                        textArea = (IHTMLTextAreaElement)inputItem.InputElement;
                     }
                     catch
                     {
@@ -1027,10 +1027,10 @@ namespace TalmeNex.Managers
                     }
                 }
 
-                if (tae != null)
+                if (textArea != null)
                 {
                     {
-                        Body = tae.value;
+                        Body = textArea.value;
                         if (Dir == null)
                             Dir = (inputItem.InputElement as IHTMLElement2).dir;
 
